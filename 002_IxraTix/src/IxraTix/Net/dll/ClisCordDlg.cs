@@ -631,7 +631,7 @@ namespace IxraTix.Net.dll {
 
                 parametri.paramProfilo.ScalaX = iniMan.Read("Parametri profilo", "ScalaX", 1000.0);
                 parametri.paramProfilo.ScalaY = iniMan.Read("Parametri profilo", "ScalaY", 200.0);
-                parametri.paramProfilo.inversioneRilievo = iniMan.Read("Parametri profilo", "InversioneRilievo", 1);
+                parametri.paramProfilo.inversioneRilievo = iniMan.Read("Parametri profilo", "Inversione rilievo", 1);
                 parametri.paramProfilo.udmAzimut = iniMan.Read("Parametri profilo", "Udm Azimut", "G");
                 parametri.paramProfilo.udmZenit = iniMan.Read("Parametri profilo", "Udm Zenit", "%");
                 parametri.paramProfilo.distanza = iniMan.Read("Parametri profilo", "Distanza", "I");

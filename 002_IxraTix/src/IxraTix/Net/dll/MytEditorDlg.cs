@@ -355,11 +355,11 @@ public class MytEditorDlg : Form
 		{
 			if (File.Exists(m_notepadPath))
 			{
-				Process.Start(m_notepadPath, new[] { tbMytName.Text });
+				Process.Start(m_notepadPath, "\"" + tbMytName.Text + "\"");
 			}
 			else
 			{
-				Process.Start("notepad.exe", new[] { tbMytName.Text });
+				Process.Start("notepad.exe", "\"" + tbMytName.Text + "\"");
 			}
 		}
 	}
