@@ -996,8 +996,9 @@ namespace IxraTix.Net.dll {
         }
 
         private void ClisCordDlg_Load(object sender, EventArgs e) {
-            // Sets the picker to today's date through its text.
-            dtpData.Text = DateTime.Now.ToString("yyyy-MM-dd");
+            // Sets the picker to today's date through its text, in the short date form of the
+            // current culture, which is the form the picker parses.
+            dtpData.Text = DateTime.Now.ToShortDateString();
         }
 
         protected override void Dispose(bool disposing) {
