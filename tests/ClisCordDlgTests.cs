@@ -90,5 +90,144 @@ namespace IxraTix.Tests
                 Assert.Equal("Percentuale", dettaglio.Rows[0].Cells["udmZenit"].Value);
             });
         }
+
+        /// <summary>
+        /// Tutti i parametri, le righe del profilo e le sezioni in forma di testo, per confrontarli.
+        /// </summary>
+        private static string Riassunto(ClisCordDlg dlg)
+        {
+            var p = Ui.Campo<Parameters>(dlg, "parametri");
+            string Valori(object o) => string.Join(";", o.GetType().GetProperties().Where(x => x.Name != "sezione").Select(x => x.Name + "=" + x.GetValue(o)));
+            return string.Join("\n", new object[] { p.paramGenerali, p.paramPlanimetria, p.paramProfilo, p.paramSezioni }.Select(Valori)
+                .Concat(p.datiProfilo.Select(d => Valori(d) + ";sezioni=" + d.sezione?.Count))
+                .Concat(p.sezioni.Select(s => s.Key + ":" + string.Join("|", s.Value.Select(Valori)))));
+        }
+
+        [Fact]
+        public void SalvaConNomeESalvaRiscrivonoTuttiIDati()
+        {
+            ConFinestra((dlg, cartella) =>
+            {
+                Apri(dlg, CopiaDati(cartella));
+                var copia = Path.Combine(cartella, "copia.ini");
+                using (new Risponditore(Risponditore.File(copia)))
+                {
+                    Ui.Clic(dlg, "btnSalvaConNome_Click");
+                }
+                Assert.Contains("Inversione rilievo=0", File.ReadAllLines(copia));
+                Assert.Contains("riga2=S1 *P2 20.25 99.5 30 C2", File.ReadAllLines(copia));
+                using (var riletto = new ClisCordDlg())
+                {
+                    riletto.Show();
+                    Apri(riletto, copia);
+                    Assert.Equal(Riassunto(dlg), Riassunto(riletto));
+                    Assert.Contains("inversioneRilievo=0", Riassunto(riletto));
+                    Assert.Contains("Sezione_3:", Riassunto(riletto));
+                    riletto.Close();
+                }
+
+                Ui.Campo<TextBox>(dlg, "edtTitolo").Text = "Titolo nuovo";
+                Ui.Clic(dlg, "btnSalva_Click");
+                Assert.Contains("Titolo=Titolo nuovo", File.ReadAllLines(copia));
+            });
+        }
+
+        [Fact]
+        public void CreaCopiaCopiaIlFileSelezionato()
+        {
+            ConFinestra((dlg, cartella) =>
+            {
+                var file = CopiaDati(cartella);
+                Apri(dlg, file);
+                var copia = Path.Combine(cartella, "profilo-Copia.ini");
+                using (var risposte = new Risponditore(Risponditore.File(copia)))
+                {
+                    Ui.Clic(dlg, "btnCreaCopia_Click");
+                    Assert.Equal(new[] { "profilo.ini copiato con successo" }, risposte.Messaggi);
+                }
+                Assert.Equal(File.ReadAllText(file), File.ReadAllText(copia));
+            });
+        }
+
+        [Fact]
+        public void SvuotaDatiRiportaIValoriPredefiniti()
+        {
+            ConFinestra((dlg, cartella) =>
+            {
+                Apri(dlg, CopiaDati(cartella));
+                Ui.Clic(dlg, "btnSvuotaDati_Click");
+                Assert.Equal("", Testo(dlg, "edtTitolo"));
+                Assert.Equal("", Testo(dlg, "edtX"));
+                Assert.Equal("3D", Testo(dlg, "cmbGeometria"));
+                Assert.Equal("Centesimali", Testo(dlg, "cmbAngoloAzimut"));
+                Assert.Equal("Inclinata", Testo(dlg, "cmbTipoDistanza"));
+                Assert.Equal(0, Griglia(dlg).RowCount);
+                Assert.Empty(Ui.Campo<Parameters>(dlg, "parametri").datiProfilo);
+            });
+        }
+
+        [Fact]
+        public void OkCopiaICampiNeiParametriERifiutaUnNumeroErrato()
+        {
+            ConFinestra((dlg, cartella) =>
+            {
+                Apri(dlg, CopiaDati(cartella));
+                Ui.Campo<TextBox>(dlg, "edtX").Text = "7,25";
+                Ui.Clic(dlg, "btnOK_Click");
+                Assert.Equal(7.25, Ui.Campo<Parameters>(dlg, "parametri").paramPlanimetria.X0);
+
+                Ui.Campo<TextBox>(dlg, "edtScala").Text = "cento";
+                using (var risposte = new Risponditore())
+                {
+                    Ui.Clic(dlg, "btnOK_Click");
+                    Assert.Equal(new[] { "Ricontrolla i valori inseriti" }, risposte.Messaggi);
+                }
+            });
+        }
+
+        [Fact]
+        public void UnaDistanzaOltre100VieneRifiutataDallaGriglia()
+        {
+            ConFinestra((dlg, cartella) =>
+            {
+                var file = CopiaDati(cartella);
+                Apri(dlg, file);
+                var griglia = Griglia(dlg);
+                void Scrivi(string valore)
+                {
+                    griglia.CurrentCell = griglia.Rows[0].Cells["distanza"];
+                    griglia.BeginEdit(true);
+                    griglia.EditingControl.Text = valore;
+                    griglia.CurrentCell = griglia.Rows[1].Cells["distanza"];
+                    Application.DoEvents();
+                }
+                using (var risposte = new Risponditore())
+                {
+                    Scrivi("150");
+                    Assert.Equal(new[] { "La distanza deve essere inferiore a 100" }, risposte.Messaggi);
+                    Assert.Equal(0, griglia.CurrentCell.RowIndex);
+                }
+                Scrivi("100");
+                Assert.Equal(1, griglia.CurrentCell.RowIndex);
+                Assert.Equal(100, Ui.Campo<Parameters>(dlg, "parametri").datiProfilo[0].distanza);
+                Ui.Clic(dlg, "btnSalva_Click");
+                Assert.Contains("riga1=S1 P1 10.5 98.2 100 C1 \"muro nord\"", File.ReadAllLines(file));
+            });
+        }
+
+        [Fact]
+        public void UnFileNonValidoVieneSegnalato()
+        {
+            ConFinestra((dlg, cartella) =>
+            {
+                var file = Path.Combine(cartella, "rotto.ini");
+                File.WriteAllText(file, "[Dati Profilo]\nriga1=S1 P1 10.5\n");
+                using (var risposte = new Risponditore(Risponditore.File(file)))
+                {
+                    Ui.Clic(dlg, "btnSeleziona_Click");
+                    Assert.Equal(new[] { "Il file selezionato non è valido" }, risposte.Messaggi);
+                }
+            });
+        }
     }
 }

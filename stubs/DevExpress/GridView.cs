@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress grid (not served): a grid view on WinForms' DataGridView. It shows the bound
 // list's rows in the view's columns, lets the user edit cells that are not read-only, raises ValidateRow when
-// a changed row is left (keeping it in edit when Valid is false), and lets a row whose object holds a list be
+// a changed row is left (keeping it current when Valid is false), and lets a row whose object holds a list be
 // expanded to a detail view, raising MasterRowExpanded.
 using System;
 using System.Collections;
@@ -54,7 +54,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         private const string ColonnaEspandi = "__espandi";
 
-        internal readonly DataGridView Griglia = new DataGridView();
+        internal readonly DataGridView Griglia;
         private IList dati;
         private PropertyInfo[] relazioni = new PropertyInfo[0];
         private bool rigaModificata;
@@ -64,12 +64,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView()
         {
+            Griglia = new GrigliaDati(this);
             Griglia.Dock = DockStyle.Fill;
             Griglia.AutoGenerateColumns = false;
             Griglia.AllowUserToAddRows = false;
             Griglia.AllowUserToDeleteRows = false;
             Griglia.CellValueChanged += (s, e) => rigaModificata |= e.RowIndex >= 0;
-            Griglia.RowValidating += Griglia_RowValidating;
             Griglia.CellFormatting += Griglia_CellFormatting;
             Griglia.CellClick += Griglia_CellClick;
         }
@@ -145,18 +145,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             rigaModificata = false;
         }
 
-        private void Griglia_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
+        /// <summary>
+        /// Solleva ValidateRow per la riga modificata che si sta lasciando; false la tiene corrente.
+        /// </summary>
+        private bool RigaValida(int riga)
         {
-            if (!rigaModificata || dati == null || e.RowIndex < 0 || e.RowIndex >= dati.Count)
+            if (!rigaModificata || dati == null || riga >= dati.Count)
             {
-                return;
+                return true;
             }
-            var args = new ValidateRowEventArgs(e.RowIndex, dati[e.RowIndex]);
+            var args = new ValidateRowEventArgs(riga, dati[riga]);
             ValidateRow?.Invoke(this, args);
             if (args.Valid)
             {
                 rigaModificata = false;
-                return;
+                return true;
             }
             var eccezione = new InvalidRowExceptionEventArgs();
             InvalidRowException?.Invoke(this, eccezione);
@@ -164,7 +167,38 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 MessageBox.Show("La riga contiene valori non validi.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            e.Cancel = true;
+            return false;
+        }
+
+        /// <summary>
+        /// DataGridView che, prima di passare a un'altra riga, conferma la modifica in corso e fa validare la riga
+        /// lasciata (Mono non solleva RowValidating).
+        /// </summary>
+        private sealed class GrigliaDati : DataGridView
+        {
+            private readonly GridView vista;
+
+            public GrigliaDati(GridView vista)
+            {
+                this.vista = vista;
+            }
+
+            protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+            {
+                int riga = CurrentCellAddress.Y;
+                if (rowIndex >= 0 && riga >= 0 && rowIndex != riga)
+                {
+                    if (IsCurrentCellInEditMode)
+                    {
+                        EndEdit();
+                    }
+                    if (!vista.RigaValida(riga))
+                    {
+                        return false;
+                    }
+                }
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
         }
 
         private object Relazione(int riga, int relazione)
