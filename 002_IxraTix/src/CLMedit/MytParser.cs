@@ -227,7 +227,9 @@ namespace CLMedit
                 }
 
                 // Each pass tries all four kinds of section. A step that does not match leaves the
-                // line where it is, and the final step moves forward.
+                // line where it is, and the final step moves forward only when no step has read a
+                // line, so the line after a section read in this pass is not skipped.
+                int primaRiga = currentLine;
                 ParsePuntoNoto();
                 ParsePuntiFissi();
                 ParsePoligonale();
@@ -235,7 +237,7 @@ namespace CLMedit
 
                 // Because of the || it moves forward on every line except the last one of the
                 // file.
-                if (data[currentLine].Count == 0 || currentLine != data.Count - 1)
+                if (currentLine == primaRiga && (data[currentLine].Count == 0 || currentLine != data.Count - 1))
                 {
                     currentLine++;
                 }
@@ -363,8 +365,7 @@ namespace CLMedit
         {
             while (data[currentLine][0] == "PNOTO")
             {
-                // The first PNOTO fills PuntoNoto1, all later ones overwrite PuntoNoto2. The
-                // second branch adds one more line advance, so the line right after it is skipped.
+                // The first PNOTO fills PuntoNoto1, all later ones overwrite PuntoNoto2.
                 if (primoPuntoNotoFatto)
                 {
                     // The name "PNOTO" is dropped; the remaining tokens are kept as text.
@@ -374,8 +375,6 @@ namespace CLMedit
                     {
                         parsed.PuntoNoto2[i] = data[currentLine][i + 1];
                     }
-
-                    currentLine++;
                 }
                 else
                 {
