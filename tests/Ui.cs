@@ -35,7 +35,7 @@ namespace IxraTix.Tests
             {
                 try { azione(); } catch (Exception e) { errore = e; } finally { fatto.Set(); }
             });
-            if (!fatto.Wait(TimeSpan.FromSeconds(120)))
+            if (!fatto.Wait(TimeSpan.FromSeconds(60)))
             {
                 throw new TimeoutException("La finestra non ha risposto.");
             }
@@ -50,7 +50,12 @@ namespace IxraTix.Tests
         /// </summary>
         public static void Clic(object finestra, string gestore, EventArgs e = null)
         {
-            var metodo = finestra.GetType().GetMethod(gestore, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            var tipo = finestra.GetType();
+            while (tipo.GetMethod(gestore, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly) == null)
+            {
+                tipo = tipo.BaseType;
+            }
+            var metodo = tipo.GetMethod(gestore, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
             try
             {
                 metodo.Invoke(finestra, new object[] { finestra, e ?? EventArgs.Empty });
@@ -98,6 +103,7 @@ namespace IxraTix.Tests
         private readonly Queue<Action<Form>> risposte;
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         private Form ultima;
+        private Exception errore;
 
         public Risponditore(params Action<Form>[] risposte)
         {
@@ -126,7 +132,18 @@ namespace IxraTix.Tests
                 Messaggi.Add(Ui.Campo<string>(f, "msgbox_text"));
             }
             var risposta = risposte.Count > 0 ? risposte.Dequeue() : Premi(Messaggio(f) ? DialogResult.OK : DialogResult.Cancel);
-            f.BeginInvoke(new Action(() => risposta(f)));
+            f.BeginInvoke(new Action(() =>
+            {
+                try
+                {
+                    risposta(f);
+                }
+                catch (Exception ex)
+                {
+                    errore = errore ?? ex;
+                    f.DialogResult = DialogResult.Cancel;
+                }
+            }));
         }
 
         public static Action<Form> Premi(DialogResult risultato) => f => f.DialogResult = risultato;
@@ -159,10 +176,17 @@ namespace IxraTix.Tests
             return null;
         }
 
+        /// <summary>
+        /// Ferma il timer; un errore nato in una risposta fa fallire la prova qui.
+        /// </summary>
         public void Dispose()
         {
             timer.Stop();
             timer.Dispose();
+            if (errore != null)
+            {
+                ExceptionDispatchInfo.Capture(errore).Throw();
+            }
         }
     }
 }

@@ -1,0 +1,182 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CLMedit;
+using IxraTix.Net.dll;
+using Microsoft.Win32;
+using Xunit;
+
+namespace IxraTix.Tests
+{
+    public class MytEditorDlgTests
+    {
+        private readonly string cartella = Ui.Cartella();
+        private readonly string libretto;
+
+        public MytEditorDlgTests()
+        {
+            libretto = Path.Combine(cartella, "libretto3.myt");
+            File.Copy(Ui.Dati("libretto3.myt"), libretto);
+            Registry.LocalMachine.DeleteSubKeyTree(@"Software\MEdit", false);
+        }
+
+        /// <summary>
+        /// Alla chiusura risponde Sì a "Sei sicuro di voler uscire?" e No al salvataggio delle modifiche.
+        /// </summary>
+        private static void Chiudi(Form dlg)
+        {
+            using (new Risponditore(f => f.DialogResult = Ui.Campo<string>(f, "msgbox_text").StartsWith("Sei sicuro") ? DialogResult.Yes : DialogResult.No))
+            {
+                dlg.Close();
+                Application.DoEvents();
+            }
+        }
+
+        private static void ConFinestra(Action<MytEditorDlg> prova)
+        {
+            Ui.Esegui(() =>
+            {
+                var dlg = new MytEditorDlg();
+                dlg.Show();
+                try
+                {
+                    prova(dlg);
+                }
+                finally
+                {
+                    Chiudi(dlg);
+                    dlg.Dispose();
+                }
+            });
+        }
+
+        private static void Apri(MytEditorDlg dlg, string file)
+        {
+            using (new Risponditore(Risponditore.File(file)))
+            {
+                Ui.Clic(dlg, "Apri_Click");
+            }
+        }
+
+        private static DataGridView Griglia(MytEditorDlg dlg, string nome = "dataGridView1") => Ui.Campo<DataGridView>(dlg, nome);
+
+        private static string Testo(MytEditorDlg dlg, string campo) => Ui.Campo<Control>(dlg, campo).Text;
+
+        private static Myt Modello(MytEditorDlg dlg) => Ui.Campo<Myt>(dlg, "myt");
+
+        [Fact]
+        public void ApreUnLibrettoEMostraRigheESchede()
+        {
+            ConFinestra(dlg =>
+            {
+                Apri(dlg, libretto);
+                var griglia = Griglia(dlg);
+                Assert.Equal(5, griglia.RowCount);
+                Assert.Equal("P2", griglia.Rows[1].Cells[1].Value);
+                Assert.Equal(Color.Aqua, griglia.Rows[2].DefaultCellStyle.BackColor);
+                Assert.Equal(Color.Beige, griglia.Rows[3].DefaultCellStyle.BackColor);
+                Assert.Equal("S1", Testo(dlg, "stazione"));
+                Assert.Equal("P1", Testo(dlg, "punto"));
+                Assert.Equal("25.3", Testo(dlg, "distIncl"));
+                Assert.Equal(new[] { "S1", "S2" }, Griglia(dlg, "gridPoligonali").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+                Assert.Equal("0.1", Testo(dlg, "distTolleranzaReciproca"));
+                Assert.Equal("12.5", Testo(dlg, "corrAng"));
+                Assert.Equal("S2", Griglia(dlg, "gridPFiss").Rows[1].Cells[0].Value);
+                Assert.Equal("S1", Testo(dlg, "punto1ComboBox"));
+                Assert.Equal("2040.0", Testo(dlg, "punto2Text2"));
+                Assert.Equal(libretto, Testo(dlg, "tbMytName"));
+            });
+            // Il file resta nel registro e si riapre al caricamento successivo.
+            ConFinestra(dlg => Assert.Equal(5, Modello(dlg).Rows.Count));
+        }
+
+        [Fact]
+        public void UnLibrettoErratoMostraIlSuoErrore()
+        {
+            ConFinestra(dlg =>
+            {
+                File.WriteAllText(libretto, File.ReadAllText(libretto).Replace("  98.5000", " 498.5000"));
+                using (var risposte = new Risponditore(Risponditore.File(libretto)))
+                {
+                    Ui.Clic(dlg, "Apri_Click");
+                    Assert.Equal(new[] { "Lo zenit deve essere compreso tra 0 e 400!" }, risposte.Messaggi);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Compila la finestra di una misura (stazione solo se indicata) e preme OK.
+        /// </summary>
+        private static Action<Form> Misura(string stazione, string punto, string distanza = "20") => Risponditore.Con<MisuraDlg>(m =>
+        {
+            if (stazione != null)
+            {
+                Ui.Campo<TextBox>(m, "stazione").Text = stazione;
+            }
+            Ui.Campo<TextBox>(m, "punto").Text = punto;
+            Ui.Campo<TextBox>(m, "codice").Text = "pl";
+            Ui.Campo<TextBox>(m, "hStrum").Text = "1.5";
+            Ui.Campo<TextBox>(m, "hPrisma").Text = "1.7";
+            Ui.Campo<TextBox>(m, "azimut").Text = "120";
+            Ui.Campo<TextBox>(m, "zenit").Text = "95";
+            Ui.Campo<TextBox>(m, "distanza").Text = distanza;
+            Ui.Clic(m, "btOk_Click");
+        });
+
+        private static void Seleziona(DataGridView griglia, int riga)
+        {
+            griglia.ClearSelection();
+            griglia.CurrentCell = griglia.Rows[riga].Cells[0];
+            griglia.CurrentCell.Selected = true;
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void NuovoCostruisceUnLibrettoDaStazioniEPunti()
+        {
+            ConFinestra(dlg =>
+            {
+                Ui.Clic(dlg, "Nuovo_Click");
+                Ui.Campo<ComboBox>(dlg, "formatoDati").SelectedIndex = 3;
+                using (new Risponditore(Misura("s1", "p1")))
+                {
+                    Ui.Clic(dlg, "btNuovaStazione_Click");
+                }
+                string stazioneProposta = null;
+                string altezzaProposta = null;
+                using (new Risponditore(m => { stazioneProposta = Ui.Campo<TextBox>(m, "stazione").Text; altezzaProposta = Ui.Campo<TextBox>(m, "hStrum").Text; Misura(null, "s2", "30")(m); }))
+                {
+                    Ui.Clic(dlg, "btNuovoPunto_Click");
+                }
+                Assert.Equal("S1", stazioneProposta);
+                Assert.Equal("1.5", altezzaProposta);
+                var griglia = Griglia(dlg);
+                Seleziona(griglia, 1);
+                using (var risposte = new Risponditore(m => { stazioneProposta = Ui.Campo<TextBox>(m, "stazione").Text; Misura(null, "p3")(m); }))
+                {
+                    Ui.Clic(dlg, "btNuovaStazione_Click");
+                }
+                Assert.Equal("S2", stazioneProposta);
+
+                var myt = Modello(dlg);
+                Assert.Equal(4, myt.Punti);
+                Assert.Equal(new[] { "S1>P1", "S1>S2", "S2>P3" }, myt.Rows.Select(r => r.Stazione + ">" + r.Punto));
+                Assert.Equal(30, myt.Rows[1].DistOriz);
+                Assert.Equal("PL", myt.Rows[1].Codice);
+                Assert.Equal(3, griglia.RowCount);
+
+                using (var risposte = new Risponditore(Misura("x9", "p4"), Risponditore.Premi(DialogResult.OK), Risponditore.Premi(DialogResult.Cancel),
+                                                       Misura(null, "p1"), Risponditore.Premi(DialogResult.OK), Risponditore.Premi(DialogResult.Cancel)))
+                {
+                    Ui.Clic(dlg, "btNuovaStazione_Click");
+                    Seleziona(griglia, 0);
+                    Ui.Clic(dlg, "btNuovoPunto_Click");
+                    Assert.Equal(new[] { "La stazione X9 non esiste nelle battute predenti", "Il punto 'P1' è già presente per la stazione 'S1'!" }, risposte.Messaggi);
+                }
+                Assert.Equal(3, myt.Rows.Count);
+            });
+        }
+    }
+}
