@@ -178,5 +178,122 @@ namespace IxraTix.Tests
                 Assert.Equal(3, myt.Rows.Count);
             });
         }
+
+        [Fact]
+        public void ModificaCodiceAggiornaERimuoviCambianoLeRighe()
+        {
+            ConFinestra(dlg =>
+            {
+                Apri(dlg, libretto);
+                var griglia = Griglia(dlg);
+                Seleziona(griglia, 0);
+                griglia.Rows[1].Selected = true;
+                using (new Risponditore(Risponditore.Con<CambiaCodiceDlg>(c => { Risponditore.Trova<TextBox>(c, _ => true).Text = "mu"; Ui.Clic(c, "btOk_Click"); })))
+                {
+                    Ui.Clic(dlg, "btCambiaCodice_Click");
+                }
+                var myt = Modello(dlg);
+                Assert.Equal(new[] { "MU", "MU", "ST", "PL", "PL" }, myt.Rows.Select(r => r.Codice));
+
+                Seleziona(griglia, 3);
+                Ui.Campo<TextBox>(dlg, "hPrisma").Text = "2.25";
+                Ui.Clic(dlg, "EnterInCell", new KeyEventArgs(Keys.Return));
+                Assert.Equal(2.25, myt.Rows[3].HPrisma);
+                Ui.Campo<TextBox>(dlg, "codice").Text = "ca";
+                Ui.Clic(dlg, "Aggiorna_Click");
+                Assert.Equal("CA", myt.Rows[3].Codice);
+
+                Seleziona(griglia, 1);
+                using (new Risponditore(Risponditore.Premi(DialogResult.Yes)))
+                {
+                    Ui.Clic(dlg, "Rimuovi_Click");
+                }
+                Assert.Equal(new[] { "P1", "S2", "P3", "P4" }, myt.Rows.Select(r => r.Punto));
+
+                Seleziona(griglia, 1);
+                using (var risposte = new Risponditore(Risponditore.Premi(DialogResult.Yes), Risponditore.Premi(DialogResult.Yes)))
+                {
+                    Ui.Clic(dlg, "Rimuovi_Click");
+                    Assert.StartsWith("Stai per eliminare la stazione 'S2'", risposte.Messaggi[1]);
+                }
+                Assert.Equal(new[] { "S1>P1" }, myt.Rows.Select(r => r.Stazione + ">" + r.Punto));
+                Assert.Equal(1, griglia.RowCount);
+            });
+        }
+
+        [Fact]
+        public void LeSchedeModificateSiSalvanoNelLibretto()
+        {
+            ConFinestra(dlg =>
+            {
+                Apri(dlg, libretto);
+                Ui.Campo<TextBox>(dlg, "distTolleranzaReciproca").Text = "0.3";
+                Ui.Clic(dlg, "EnterInCellToll", new KeyEventArgs(Keys.Return));
+                Ui.Campo<TextBox>(dlg, "corrAng").Text = "25.75";
+                Ui.Clic(dlg, "EnterInCellOrien", new KeyEventArgs(Keys.Return));
+                var fissi = Griglia(dlg, "gridPFiss");
+                fissi.Rows[1].Cells[3].Value = "102.5";
+                Ui.Clic(dlg, "SalvaPFissi_Click");
+                var poligonali = Griglia(dlg, "gridPoligonali");
+                foreach (var (colonna, stazione) in new[] { (0, "S2"), (1, "S1") })
+                {
+                    poligonali.CurrentCell = poligonali.Rows[0].Cells[colonna];
+                    poligonali.CurrentCell.Value = stazione;
+                    Application.DoEvents();
+                }
+                Ui.Clic(dlg, "Salva_Click");
+
+                var salvato = new MytParser(libretto).Parse();
+                Assert.Equal(0.3, salvato.DistTolleranzaReciproca);
+                Assert.Equal(25.75, salvato.Orien.Ang);
+                Assert.Equal(102.5, salvato.PFissi[1].Z);
+                Assert.Equal(new[] { "S2", "S1" }, salvato.Poligonale.Single());
+                Assert.Equal(MytTests.Riassunto(Modello(dlg)), MytTests.Riassunto(salvato));
+                Assert.Contains("; seconda stazione@9", MytTests.Riassunto(salvato));
+
+                var copia = Path.Combine(cartella, "copia.myt");
+                using (new Risponditore(Risponditore.File(copia)))
+                {
+                    Ui.Clic(dlg, "SalvaCome_Click");
+                }
+                Assert.Equal(MytTests.Riassunto(salvato), MytTests.Riassunto(new MytParser(copia).Parse()));
+                Assert.Equal(copia, Testo(dlg, "tbMytName"));
+            });
+        }
+
+        [Fact]
+        public void AggiungiLibrettoNavigazioneELogDegliEventi()
+        {
+            ConFinestra(dlg =>
+            {
+                Apri(dlg, libretto);
+                for (int i = 0; i < 3; i++)
+                {
+                    using (new Risponditore(Risponditore.File(Ui.Dati("libretto4.myt"))))
+                    {
+                        Ui.Clic(dlg, "AggLibretto_Click");
+                    }
+                }
+                Assert.Equal(14, Modello(dlg).Rows.Count);
+                Assert.Equal("B2", Griglia(dlg).Rows[13].Cells[1].Value);
+
+                var righe = new System.Collections.Generic.List<string>();
+                foreach (var bottone in new[] { "Destra_Click", "Destra_Click", "Sinistra_Click", "Sinistra10_Click", "Destra10_Click" })
+                {
+                    Ui.Clic(dlg, bottone);
+                    righe.Add(Testo(dlg, "rowNum"));
+                }
+                Assert.Equal(new[] { "11/14", "14/14", "4/14", "1/14", "14/14" }, righe);
+
+                Ui.Clic(dlg, "ShowLog");
+                var log = Application.OpenForms.OfType<Log>().Last();
+                var eventi = Risponditore.Trova<ListBox>(log, _ => true).Items.Cast<string>().ToList();
+                Assert.Contains(eventi, e => e.EndsWith("\t" + libretto + " aperto."));
+                Assert.Contains(eventi, e => e.EndsWith("\tLibretto aggiuto."));
+                log.Close();
+                Ui.Clic(dlg, "UpdateFieldsButton_Click");
+                Assert.Equal("Celle aggiornate.", Testo(dlg, "miniLog"));
+            });
+        }
     }
 }
