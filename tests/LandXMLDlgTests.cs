@@ -124,12 +124,12 @@ namespace IxraTix.Tests
             });
         }
 
-        private static Action<Form> CompilaPregeo(string dat, string tecnico = "ROSSI MARIO") => Risponditore.Con<PregeoDlg>(p =>
+        private static Action<Form> CompilaPregeo(string tecnico = "ROSSI MARIO", string foglio = "a12b") => Risponditore.Con<PregeoDlg>(p =>
         {
             Ui.Campo<MaskedTextBox>(p, "mtxProtocollo").Text = "123456789";
             Ui.Campo<TextBox>(p, "txtTecnico").Text = tecnico;
             Ui.Campo<TextBox>(p, "txtCodComune").Text = "h501";
-            Ui.Campo<MaskedTextBox>(p, "mtxNumFoglio").Text = "a12b";
+            Ui.Campo<MaskedTextBox>(p, "mtxNumFoglio").Text = foglio;
             Ui.Campo<TextBox>(p, "txtMappale").Text = "15";
             Ui.Campo<ComboBox>(p, "cmbProv").SelectedItem = "ROMA";
             Ui.Campo<CheckBox>(p, "ckbCodDesc").Checked = true;
@@ -144,7 +144,7 @@ namespace IxraTix.Tests
                 Importa(dlg);
                 Ui.Campo<CheckBox>(dlg, "ckbBreve").Checked = true;
                 var dat = Path.Combine(cartella, "2024123456789.dat");
-                using (new Risponditore(CompilaPregeo(dat), Risponditore.File(dat)))
+                using (new Risponditore(CompilaPregeo(), Risponditore.File(dat)))
                 {
                     Ui.Clic(dlg, "btnEsportaPregeo_Click");
                 }
@@ -236,17 +236,19 @@ namespace IxraTix.Tests
             });
         }
 
-        [Fact]
-        public void PregeoRifiutaUnCampoVuoto()
+        [Theory]
+        [InlineData("", "a12b", "Alcuni campi non sono compilati, è necessario compilare tutti gli spazi per poter continuare")]
+        [InlineData("ROSSI MARIO", "a1", "Il codice identificativo del foglio deve essere di 4 caratteri ")]
+        public void PregeoRifiutaUnCampoVuotoOUnFoglioIncompleto(string tecnico, string foglio, string messaggio)
         {
             ConFinestra(dlg =>
             {
                 Importa(dlg);
-                var dat = Path.Combine(cartella, "vuoto.dat");
-                using (var risposte = new Risponditore(CompilaPregeo(dat, tecnico: ""), Risponditore.Premi(DialogResult.OK), Risponditore.Premi(DialogResult.Cancel)))
+                var dat = Path.Combine(cartella, "rifiutato.dat");
+                using (var risposte = new Risponditore(CompilaPregeo(tecnico, foglio), Risponditore.Premi(DialogResult.OK), Risponditore.Premi(DialogResult.Cancel)))
                 {
                     Ui.Clic(dlg, "btnEsportaPregeo_Click");
-                    Assert.Equal(new[] { "Alcuni campi non sono compilati, è necessario compilare tutti gli spazi per poter continuare" }, risposte.Messaggi);
+                    Assert.Equal(new[] { messaggio }, risposte.Messaggi);
                 }
                 Assert.False(File.Exists(dat));
                 Assert.DoesNotContain("File di testo associato", dlg.rchLog.Text);
