@@ -112,13 +112,13 @@ namespace IxraTix.Tests
 
                 Ui.Campo<ComboBox>(dlg, "cmbSepara").SelectedItem = "Virgola";
                 Ui.Campo<CheckBox>(dlg, "ckbBreve").Checked = true;
-                Ui.Campo<ComboBox>(dlg, "cmbFormato").SelectedIndex = 0;
-                Assert.Equal("1,396000.200,4990000.100,235.300", File.ReadAllLines(EsportaTxt(dlg, "breve.xyz"))[0]);
+                Ui.Campo<ComboBox>(dlg, "cmbFormato").SelectedIndex = 2;
+                Assert.Equal("1,396000.200,4990000.100,235.300,\"Caposaldo\"", File.ReadAllLines(EsportaTxt(dlg, "breve.xyz"))[0]);
                 using (var riaperta = Nuova())
                 {
                     Assert.Equal("Virgola", Ui.Campo<ComboBox>(riaperta, "cmbSepara").SelectedItem);
                     Assert.True(Ui.Campo<CheckBox>(riaperta, "ckbBreve").Checked);
-                    Assert.Equal(0, Ui.Campo<ComboBox>(riaperta, "cmbFormato").SelectedIndex);
+                    Assert.Equal(2, Ui.Campo<ComboBox>(riaperta, "cmbFormato").SelectedIndex);
                     riaperta.Close();
                 }
             });

@@ -608,6 +608,7 @@ namespace IxraTix.Net.dll
 			m_regMan.set(RegManager.RegEntries.HKCU_Software, @"LandXML", @"Esportaxyz", @"Separatore", m_Separatore, RegistryValueKind.String);
 			m_regMan.set(RegManager.RegEntries.HKCU_Software, @"LandXML", @"Esportaxyz", @"UsaFileCodici", chkFileCodici.Checked ? "1" : "0", RegistryValueKind.String);
 			m_regMan.set(RegManager.RegEntries.HKCU_Software, @"LandXML", @"Esportaxyz", @"PercorsoFileCodici", txtCodici.Text, RegistryValueKind.String);
+			m_regMan.set(RegManager.RegEntries.HKCU_Software, @"LandXML", @"Esportaxyz", @"Formato", cmbFormato.SelectedItem.ToString(), RegistryValueKind.String);
 
 			if (m_bSemplifica) {
 				m_Semplifica = "1";
