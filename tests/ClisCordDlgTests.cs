@@ -68,6 +68,7 @@ namespace IxraTix.Tests
                 Apri(dlg, CopiaDati(cartella));
                 Assert.Equal("Rilievo prova", Testo(dlg, "edtTitolo"));
                 Assert.Equal("100.5", Testo(dlg, "edtX"));
+                Assert.Equal("45", Testo(dlg, "edtAngoloBase"));
                 Assert.Equal("2D", Testo(dlg, "cmbGeometria"));
                 Assert.Equal("Sessadecimali", Testo(dlg, "cmbAngoloAzimut"));
                 Assert.Equal("Orizzontale", Testo(dlg, "cmbTipoDistanza"));
