@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using IxraTix.Net.dll;
 using Microsoft.Win32;
@@ -172,39 +171,19 @@ namespace IxraTix.Tests
         [Fact]
         public void IBottoniApronoIFileNelloStrumentoDiTestoELaCartellaInEsplora()
         {
-            var registro = Path.Combine(cartella, "aperti.log");
-            var bin = Path.Combine(cartella, "bin");
-            Directory.CreateDirectory(bin);
-            foreach (var programma in new[] { "notepad.exe", "explorer" })
+            string[] attesi = null;
+            var aperti = Ui.ProgrammiAperti(5, () => ConFinestra(dlg =>
             {
-                File.WriteAllText(Path.Combine(bin, programma), $"#!/bin/sh\necho \"{programma} $*\" >> '{registro}'\n");
-                System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, programma)).WaitForExit();
-            }
-            var path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + path);
-            try
-            {
-                ConFinestra(dlg =>
-                {
-                    Importa(dlg);
-                    Ui.Clic(dlg, "tbXmlName_MouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
-                    Ui.Clic(dlg, "btnApriLatLon_Click");
-                    Ui.Clic(dlg, "txtCodici_DoubleClick");
-                    Ui.Clic(dlg, "btnEsplora_Click");
-                    var xyz = EsportaTxt(dlg, "aperto.xyz");
-                    Ui.Clic(dlg, "btnAprixyz_Click");
-                    var attesi = new[] { "notepad.exe " + xml, "notepad.exe " + Path.Combine(cartella, "rilievo.llh"), "notepad.exe " + codici, "explorer " + cartella, "notepad.exe " + xyz };
-                    for (int i = 0; i < 100 && (!File.Exists(registro) || File.ReadAllLines(registro).Length < attesi.Length); i++)
-                    {
-                        Thread.Sleep(50);
-                    }
-                    Assert.Equal(attesi.OrderBy(x => x), File.ReadAllLines(registro).OrderBy(x => x));
-                });
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-            }
+                Importa(dlg);
+                Ui.Clic(dlg, "tbXmlName_MouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Ui.Clic(dlg, "btnApriLatLon_Click");
+                Ui.Clic(dlg, "txtCodici_DoubleClick");
+                Ui.Clic(dlg, "btnEsplora_Click");
+                var xyz = EsportaTxt(dlg, "aperto.xyz");
+                Ui.Clic(dlg, "btnAprixyz_Click");
+                attesi = new[] { "notepad.exe " + xml, "notepad.exe " + Path.Combine(cartella, "rilievo.llh"), "notepad.exe " + codici, "explorer " + cartella, "notepad.exe " + xyz };
+            }));
+            Assert.Equal(attesi.OrderBy(x => x), aperti.OrderBy(x => x));
         }
 
         [Fact]

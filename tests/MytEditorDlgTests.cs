@@ -87,6 +87,7 @@ namespace IxraTix.Tests
                 Assert.Equal("S1", Testo(dlg, "punto1ComboBox"));
                 Assert.Equal("2040.0", Testo(dlg, "punto2Text2"));
                 Assert.Equal(libretto, Testo(dlg, "tbMytName"));
+                Assert.Equal(new[] { "notepad.exe " + libretto }, Ui.ProgrammiAperti(1, () => Ui.Clic(dlg, "btMytName_DoubleClick")));
             });
             // Il file resta nel registro e si riapre al caricamento successivo.
             ConFinestra(dlg => Assert.Equal(5, Modello(dlg).Rows.Count));

@@ -87,6 +87,36 @@ namespace IxraTix.Tests
             return cartella;
         }
 
+        /// <summary>
+        /// Esegue la prova con davanti nel PATH un notepad.exe e un explorer che annotano come sono stati chiamati;
+        /// restituisce le righe annotate, dopo averne atteso al massimo quante indicate.
+        /// </summary>
+        public static string[] ProgrammiAperti(int attese, Action prova)
+        {
+            var cartella = Cartella();
+            var registro = Path.Combine(cartella, "aperti.log");
+            foreach (var programma in new[] { "notepad.exe", "explorer" })
+            {
+                File.WriteAllText(Path.Combine(cartella, programma), $"#!/bin/sh\necho \"{programma} $*\" >> '{registro}'\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(cartella, programma)).WaitForExit();
+            }
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", cartella + Path.PathSeparator + path);
+            try
+            {
+                prova();
+                for (int i = 0; i < 100 && (!File.Exists(registro) || File.ReadAllLines(registro).Length < attese); i++)
+                {
+                    Thread.Sleep(50);
+                }
+                return File.Exists(registro) ? File.ReadAllLines(registro) : new string[0];
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
         public static string Dati(string nome)
         {
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dati", nome);

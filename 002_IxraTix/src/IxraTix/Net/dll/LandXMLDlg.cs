@@ -602,7 +602,7 @@ namespace IxraTix.Net.dll
 				return;
 			}
 
-			// Separator, codes-file use and path are saved only when an export is actually
+			// Separator, codes-file use, path and format are saved only when an export is actually
 			// attempted after a valid import.
 			m_Separatore = cmbSepara.SelectedItem.ToString();
 			m_regMan.set(RegManager.RegEntries.HKCU_Software, @"LandXML", @"Esportaxyz", @"Separatore", m_Separatore, RegistryValueKind.String);
