@@ -235,7 +235,7 @@ namespace CLMedit
                 ParsePoligonale();
                 ParseOrientamento();
 
-                // Because of the || it moves forward on every line except the last one of the
+                // Because of the || it then moves forward on every line except the last one of the
                 // file.
                 if (currentLine == primaRiga && (data[currentLine].Count == 0 || currentLine != data.Count - 1))
                 {
