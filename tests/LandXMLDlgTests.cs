@@ -27,19 +27,19 @@ namespace IxraTix.Tests
         /// <summary>
         /// Crea la finestra come fa il comando CPAK_LandXML, con l'elenco delle province distribuito col modulo.
         /// </summary>
-        private LandXMLDlg Nuova()
+        private LandXMLDlg Nuova(string fileCodici = null)
         {
             var dlg = new LandXMLDlg { m_Province = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "provinceOA.csv") };
-            dlg.m_Codici = codici;
+            dlg.m_Codici = fileCodici ?? codici;
             dlg.Show();
             return dlg;
         }
 
-        private void ConFinestra(Action<LandXMLDlg> prova)
+        private void ConFinestra(Action<LandXMLDlg> prova, string fileCodici = null)
         {
             Ui.Esegui(() =>
             {
-                using (var dlg = Nuova())
+                using (var dlg = Nuova(fileCodici))
                 {
                     prova(dlg);
                     dlg.Close();
@@ -184,6 +184,40 @@ namespace IxraTix.Tests
                 attesi = new[] { "notepad.exe " + xml, "notepad.exe " + Path.Combine(cartella, "rilievo.llh"), "notepad.exe " + codici, "explorer " + cartella, "notepad.exe " + xyz };
             }));
             Assert.Equal(attesi.OrderBy(x => x), aperti.OrderBy(x => x));
+        }
+
+        [Fact]
+        public void IProgrammiDiStubsBinNelPathDelReadmeApronoFileECartella()
+        {
+            var path = Environment.GetEnvironmentVariable("PATH");
+            var stubsBin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "bin"));
+            Environment.SetEnvironmentVariable("PATH", stubsBin + Path.PathSeparator + path);
+            try
+            {
+                ConFinestra(dlg =>
+                {
+                    Ui.Clic(dlg, "txtCodici_DoubleClick");
+                    Ui.Clic(dlg, "btnEsplora_Click");
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        [Fact]
+        public void SenzaFileDeiCodiciIlBottoneNeFaSceglireUno()
+        {
+            ConFinestra(dlg =>
+            {
+                using (new Risponditore(Risponditore.File(codici)))
+                {
+                    Ui.Clic(dlg, "btnCodici_Click");
+                }
+                Assert.Equal(codici, dlg.m_Codici);
+                Assert.Equal(codici, Ui.Campo<TextBox>(dlg, "txtCodici").Text);
+            }, string.Empty);
         }
 
         [Fact]

@@ -755,8 +755,8 @@ namespace IxraTix.Net.dll
 
 		private void btnCodici_Click(object sender, EventArgs e)
 		{
-			string initDir = System.IO.Path.GetDirectoryName(txtCodici.Text);
-			if (string.IsNullOrEmpty(initDir)) {
+			string initDir = string.IsNullOrEmpty(txtCodici.Text) ? null : System.IO.Path.GetDirectoryName(txtCodici.Text);
+			if (string.IsNullOrEmpty(initDir) && !string.IsNullOrEmpty(tbXmlName.Text)) {
 				initDir = System.IO.Path.GetDirectoryName(tbXmlName.Text);
 			}
 			using(OpenFileDialog dlg = new OpenFileDialog() {
