@@ -68,7 +68,7 @@ namespace IxraTix.Tests
                 Apri(dlg, CopiaDati(cartella));
                 Assert.Equal("Rilievo prova", Testo(dlg, "edtTitolo"));
                 Assert.Equal("100.5", Testo(dlg, "edtX"));
-                Assert.Equal("45", Testo(dlg, "edtAngoloBase"));
+                Assert.Equal("45.5", Testo(dlg, "edtAngoloBase"));
                 Assert.Equal("2D", Testo(dlg, "cmbGeometria"));
                 Assert.Equal("Sessadecimali", Testo(dlg, "cmbAngoloAzimut"));
                 Assert.Equal("Orizzontale", Testo(dlg, "cmbTipoDistanza"));
@@ -164,6 +164,20 @@ namespace IxraTix.Tests
                 Assert.Equal("Inclinata", Testo(dlg, "cmbTipoDistanza"));
                 Assert.Equal(0, Griglia(dlg).RowCount);
                 Assert.Empty(Ui.Campo<Parameters>(dlg, "parametri").datiProfilo);
+
+                // Con i numeri di nuovo compilati, si salva sul file di prima e si riapre senza le sue vecchie sezioni.
+                foreach (var campo in new[] { "edtX", "edtY", "edtScala", "edtAlfa", "edtAngoloBase", "edtZ", "edtScalaXSez", "edtScalaYSez", "edtDistanzaMinima", "edtScalaX", "edtScalaY" })
+                {
+                    Ui.Campo<TextBox>(dlg, campo).Text = "1";
+                }
+                Ui.Clic(dlg, "btnSalva_Click");
+                using (var risposte = new Risponditore(Risponditore.File(Testo(dlg, "edtSeleziona"))))
+                {
+                    Ui.Clic(dlg, "btnSeleziona_Click");
+                    Assert.Empty(risposte.Messaggi);
+                }
+                Assert.Equal(0, Griglia(dlg).RowCount);
+                Assert.Empty(Ui.Campo<Parameters>(dlg, "parametri").sezioni);
             });
         }
 

@@ -508,6 +508,10 @@ namespace IxraTix.Net.dll {
                 }
                 iniMan.Write(section, "riga" + (i + 1), line);
             }
+            // The file's old sections go too: one left behind would point at a profile row that is gone.
+            foreach (string vecchia in iniMan.ReadSections().Where(s => s.Contains("Sezione"))) {
+                iniMan.DeleteSection(vecchia);
+            }
             foreach (string sezioneKey in parametri.sezioni.Keys) {
                 // Same reason as for "Dati Profilo": remove stale "rigaN" keys before rewriting
                 // the section.
@@ -592,7 +596,7 @@ namespace IxraTix.Net.dll {
                 parametri.paramPlanimetria.Y0 = iniMan.Read("Parametri planimetria", "Y", 0.0);
                 parametri.paramPlanimetria.scala = iniMan.Read("Parametri planimetria", "Scala", 1000.0);
                 parametri.paramPlanimetria.angoloDirezioneOrig = iniMan.Read("Parametri planimetria", "AngoloDirezione", 0.0);
-                parametri.paramPlanimetria.angBase = iniMan.Read("Parametri planimetria", "AngBase", 90);
+                parametri.paramPlanimetria.angBase = iniMan.Read("Parametri planimetria", "AngBase", 90.0);
                 parametri.paramPlanimetria.geometria = iniMan.Read("Parametri planimetria", "Geometria", 3);
                 parametri.paramPlanimetria.udmAngDirezione = iniMan.Read("Parametri planimetria", "UdmAngDirezione", "G");
                 parametri.paramProfilo.Z0 = iniMan.Read("Parametri profilo", "Z", 0.0);
