@@ -223,6 +223,37 @@ namespace IxraTix.Tests
         }
 
         [Fact]
+        public void RimuoviUnaStazioneDaUnaRigaSuccessivaTogliePuntiERiferimenti()
+        {
+            ConFinestra(dlg =>
+            {
+                var righe = File.ReadAllText(libretto).Replace("; seconda", "S1 S3 ST 1.5 250 100 70 1.8\n; seconda")
+                    .Replace("FINE\nORIEN", "S3 S2 ST 1.55 320 100 40 1.7\nS3 P5 PL 1.55 10 100 20 1.7\nFINE\nORIEN");
+                File.WriteAllText(libretto, righe);
+                Apri(dlg, libretto);
+                var griglia = Griglia(dlg);
+                Seleziona(griglia, 6);
+                using (new Risponditore(Risponditore.Premi(DialogResult.Yes), Risponditore.Premi(DialogResult.Yes)))
+                {
+                    Ui.Clic(dlg, "Rimuovi_Click");
+                }
+                var attese = new[] { "S1>P1", "S1>P2", "S1>S3", "S3>P5" };
+                Assert.Equal(attese, Modello(dlg).Rows.Select(r => r.Stazione + ">" + r.Punto));
+                Assert.Equal(4, griglia.RowCount);
+
+                var poligonali = Griglia(dlg, "gridPoligonali");
+                poligonali.CurrentCell = poligonali.Rows[0].Cells[1];
+                poligonali.CurrentCell.Value = "S3";
+                using (var risposte = new Risponditore())
+                {
+                    Ui.Clic(dlg, "Salva_Click");
+                    Assert.Empty(risposte.Messaggi);
+                }
+                Assert.Equal(attese, new MytParser(libretto).Parse().Rows.Select(r => r.Stazione + ">" + r.Punto));
+            });
+        }
+
+        [Fact]
         public void LeSchedeModificateSiSalvanoNelLibretto()
         {
             ConFinestra(dlg =>

@@ -624,6 +624,8 @@ public class MytEditorDlg : Form
 					indexes.Add(i);
 				}
 			}
+			// RimuoviIndici needs them in ascending order; the station's other rows were appended after the selected ones.
+			indexes.Sort();
 			// Kept at 0; both the model removal and the grid offset below are relative to it.
 			int start = 0;
 			myt.Rows.RimuoviIndici(indexes, start);
