@@ -508,14 +508,12 @@ namespace IxraTix.Net.dll {
                 }
                 iniMan.Write(section, "riga" + (i + 1), line);
             }
-            // The file's old sections go too: one left behind would point at a profile row that is gone.
+            // Same reason as for "Dati Profilo", for every old section of the file: one left behind would
+            // keep stale "rigaN" keys or point at a profile row that is gone.
             foreach (string vecchia in iniMan.ReadSections().Where(s => s.Contains("Sezione"))) {
                 iniMan.DeleteSection(vecchia);
             }
             foreach (string sezioneKey in parametri.sezioni.Keys) {
-                // Same reason as for "Dati Profilo": remove stale "rigaN" keys before rewriting
-                // the section.
-                iniMan.DeleteSection(sezioneKey);
                 int sSize = parametri.sezioni[sezioneKey].Count;
                 for (int i = 0; i < sSize; i++) {
                     Sezione sez = parametri.sezioni[sezioneKey][i];
