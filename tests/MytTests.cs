@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using CLMedit;
 using Xunit;
 
@@ -26,20 +28,35 @@ namespace IxraTix.Tests
         [Fact]
         public void IlLibrettoScrittoSiRileggeUguale()
         {
-            var cartella = Ui.Cartella();
-            var originale = new MytParser(Ui.Dati("libretto3.myt")).Parse();
-            Assert.Equal(2, originale.PFissi.Count);
-            Assert.Equal("S2", originale.PuntoNoto2[0]);
-            Assert.Equal("; prima stazione@5", originale.Commenti[0][0] + "@" + originale.Commenti[0][1]);
-            Assert.Equal(5, originale.Rows.Count);
+            // Su un computer con le impostazioni italiane, con commenti dopo l'ultima misura e dopo FINE.
+            var cultura = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("it-IT");
+            try
+            {
+                var cartella = Ui.Cartella();
+                var libretto = Path.Combine(cartella, "libretto.myt");
+                File.WriteAllText(libretto, File.ReadAllText(Ui.Dati("libretto3.myt")).Replace("FINE\nORIEN", "; fine misure\nFINE\n; orientamento\nORIEN"));
+                var originale = new MytParser(libretto).Parse();
+                Assert.Equal(2, originale.PFissi.Count);
+                Assert.Equal(1050, originale.PFissi[1].X);
+                Assert.Equal(0.1, originale.DistTolleranzaReciproca);
+                Assert.Equal("S2", originale.PuntoNoto2[0]);
+                Assert.Equal("; prima stazione@5", originale.Commenti[0][0] + "@" + originale.Commenti[0][1]);
+                Assert.Equal("; orientamento@14", originale.Commenti[3][0] + "@" + originale.Commenti[3][1]);
+                Assert.Equal(5, originale.Rows.Count);
 
-            var scritto = Path.Combine(cartella, "scritto.myt");
-            originale.WriteToFile(scritto);
-            var riletto = new MytParser(scritto).Parse();
-            Assert.Equal(Riassunto(originale), Riassunto(riletto));
-            var riscritto = Path.Combine(cartella, "riscritto.myt");
-            riletto.WriteToFile(riscritto);
-            Assert.Equal(File.ReadAllText(scritto), File.ReadAllText(riscritto));
+                var scritto = Path.Combine(cartella, "scritto.myt");
+                originale.WriteToFile(scritto);
+                var riletto = new MytParser(scritto).Parse();
+                Assert.Equal(Riassunto(originale), Riassunto(riletto));
+                var riscritto = Path.Combine(cartella, "riscritto.myt");
+                riletto.WriteToFile(riscritto);
+                Assert.Equal(File.ReadAllText(scritto), File.ReadAllText(riscritto));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = cultura;
+            }
         }
 
         [Fact]
@@ -58,22 +75,37 @@ namespace IxraTix.Tests
         [InlineData("POLIG\nS1      S2", "POLIG\nS1      S9", "La sezione poligonale presenta una stazione inesistente.")]
         [InlineData("S1      S2      ST", "S1      S5      ST", "Il file contiene una stazione senza riferimenti.")]
         [InlineData("  98.5000", " 498.5000", "Lo zenit deve essere compreso tra 0 e 400!")]
+        [InlineData("101.0\t\nFINE", "101.0\t\nORIEN\tS1 12.5", "Campo 'FINE' non trovato.")]
         public void UnLibrettoErratoVieneRifiutatoConIlSuoMessaggio(string testo, string sostituto, string messaggio)
         {
             var file = Path.Combine(Ui.Cartella(), "errato.myt");
             var originale = File.ReadAllText(Ui.Dati("libretto3.myt"));
             Assert.Contains(testo, originale);
             File.WriteAllText(file, originale.Replace(testo, sostituto));
-            Assert.Equal(messaggio, Assert.ThrowsAny<MeditException>(() => new MytParser(file).Parse()).Message);
+            var lettura = Task.Run(() => new MytParser(file).Parse());
+            Assert.Equal(0, Task.WaitAny(new Task[] { lettura }, 10000));
+            Assert.Equal(messaggio, Assert.ThrowsAny<MeditException>(() => lettura.GetAwaiter().GetResult()).Message);
         }
 
-        [Fact]
-        public void NonSiSalvaUnaStazioneFuoriDallePoligonali()
+        [Theory]
+        [InlineData(true, "La stazione S2 non appartiene a nessuna poligonale.")]
+        [InlineData(false, "Una o più stazioni non hanno riferimenti!")]
+        public void UnLibrettoNonValidoNonSiSalvaELasciaIlFileComEra(bool fuoriDallePoligonali, string messaggio)
         {
             var myt = new MytParser(Ui.Dati("libretto3.myt")).Parse();
-            myt.Poligonale[0].Remove("S2");
-            var errore = Assert.ThrowsAny<MeditException>(() => myt.WriteToFile(Path.Combine(Ui.Cartella(), "parziale.myt")));
-            Assert.Equal("La stazione S2 non appartiene a nessuna poligonale.", errore.Message);
+            if (fuoriDallePoligonali)
+            {
+                myt.Poligonale[0].Remove("S2");
+            }
+            else
+            {
+                myt.Rows[2].Punto = "S5";
+            }
+            var file = Path.Combine(Ui.Cartella(), "esistente.myt");
+            File.Copy(Ui.Dati("libretto3.myt"), file);
+            var errore = Assert.ThrowsAny<MeditException>(() => myt.WriteToFile(file));
+            Assert.Equal(messaggio, errore.Message);
+            Assert.Equal(File.ReadAllText(Ui.Dati("libretto3.myt")), File.ReadAllText(file));
         }
     }
 }

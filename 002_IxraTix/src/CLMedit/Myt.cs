@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 
 namespace CLMedit
 {
@@ -527,9 +528,10 @@ namespace CLMedit
         /// <param name="path"></param>
         public void WriteToFile(string path)
         {
-            // The file is opened, and so truncated, before the checks below; if a check throws,
-            // the existing file is left empty or partly written.
-            StreamWriter streamW = new (path);
+            // The text is built in memory, with dot decimals whatever the machine's locale, and
+            // written to the file only after every check below has passed, so a failed check
+            // leaves the existing file as it was.
+            StringWriter streamW = new (CultureInfo.InvariantCulture);
             //Controllo che tutte le stazioni abbiano riferimenti
             foreach (MytRow row in Rows)
             {
@@ -587,13 +589,28 @@ namespace CLMedit
                         streamW.Write("{0,10:N3}", row.DistOriz);
                     }
 
-                    // Numbers use N3/N4 under the current culture, so group or decimal separators
-                    // depend on the machine's locale.
+                    // Numbers use N3/N4 with the invariant culture: a comma groups thousands and
+                    // a dot marks decimals, as the parser reads them.
                     streamW.WriteLine("{0,10:N3}", row.HPrisma);//prisma
                     currentLine++;
                 }
 
+                // Comments after the last row are written before FINE, and those that follow FINE
+                // right after it, each at its stored line number.
+                while (CommentoPresente(currentLine))
+                {
+                    streamW.WriteLine(RowCommento(currentLine));
+                    currentLine++;
+                }
+
                 streamW.WriteLine("FINE"); //Campo fine misura
+                currentLine++;
+
+                while (CommentoPresente(currentLine))
+                {
+                    streamW.WriteLine(RowCommento(currentLine));
+                    currentLine++;
+                }
 
                 //Scrivo orientamento
                 if (orien.Punto != null)
@@ -675,6 +692,7 @@ namespace CLMedit
                     // The closing FINE ends the section that ParseBottom loops over when reading.
                     streamW.WriteLine("FINE");
 
+                    File.WriteAllText(path, streamW.ToString());
                     streamW.Close();
             }
             catch (ArgumentNullException)
@@ -691,7 +709,7 @@ namespace CLMedit
             }
             finally
             {
-                // Close is also called on the success path; calling it twice on a StreamWriter is
+                // Close is also called on the success path; calling it twice on a StringWriter is
                 // harmless.
                 streamW.Close();
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 
 namespace CLMedit
 {
@@ -143,11 +144,11 @@ namespace CLMedit
                 {
                     // Fields are mapped by position: 3 = H. strumento, 4 = azimut, 5 = zenit, 6 =
                     // distance, 7 = H. prisma. The constructor takes prisma before zenit and
-                    // azimut.
+                    // azimut. Numbers are read with a dot, as WriteToFile writes them.
                     MytRow row = new (parsed.Punti, data[currentLine][0], data[currentLine][1], data[currentLine][2],
-                                              double.Parse(data[currentLine][3]), double.Parse(data[currentLine][7]),
-                                              double.Parse(data[currentLine][5]), double.Parse(data[currentLine][4]),
-                                              double.Parse(data[currentLine][6]));
+                                              double.Parse(data[currentLine][3], CultureInfo.InvariantCulture), double.Parse(data[currentLine][7], CultureInfo.InvariantCulture),
+                                              double.Parse(data[currentLine][5], CultureInfo.InvariantCulture), double.Parse(data[currentLine][4], CultureInfo.InvariantCulture),
+                                              double.Parse(data[currentLine][6], CultureInfo.InvariantCulture));
                     parsed.Rows.Add(row);
                 }
 
@@ -236,10 +237,14 @@ namespace CLMedit
                 ParseOrientamento();
 
                 // Because of the || it then moves forward on every line except the last one of the
-                // file.
+                // file; a last line that is not FINE means the closing FINE is missing.
                 if (currentLine == primaRiga && (data[currentLine].Count == 0 || currentLine != data.Count - 1))
                 {
                     currentLine++;
+                }
+                else if (currentLine == primaRiga)
+                {
+                    throw new InvalidMytException("Campo 'FINE' non trovato.");
                 }
             }
 
@@ -289,10 +294,10 @@ namespace CLMedit
                 throw new InvalidMytException("Campo 'TITOL' non valido.");
             }
 
-            // The tokens are joined again with single spaces, so runs of whitespace in the title
-            // collapse. Replace also removes "TITOL" wherever it appears inside the title itself.
-            parsed.Titolo = data[currentLine].Count > 1 ? string.Join(" ", data[currentLine]) : "";
-            parsed.Titolo = parsed.Titolo.Replace("TITOL", "").Trim();
+            // The tokens after TITOL are joined again with single spaces, so runs of whitespace in
+            // the title collapse.
+            parsed.Titolo = data[currentLine].Count > 1 ? string.Join(" ", data[currentLine].Skip(1)) : "";
+            parsed.Titolo = parsed.Titolo.Trim();
             currentLine++; // Incrementa per passare alla prossima riga
         }
 
@@ -307,10 +312,10 @@ namespace CLMedit
                 throw new InvalidMytException("Campo 'TOLLE' non trovato.");
             }
 
-            // double.Parse uses the current culture, so "0,010" against "0.010" depends on the
-            // locale; a missing token throws ArgumentOutOfRangeException.
-            parsed.DistTolleranzaReciproca = double.Parse(data[currentLine][1]);
-            parsed.QuoteTolleranzaReciproca = double.Parse(data[currentLine][2]);
+            // Numbers are read with a dot whatever the machine's locale; a missing token throws
+            // ArgumentOutOfRangeException.
+            parsed.DistTolleranzaReciproca = double.Parse(data[currentLine][1], CultureInfo.InvariantCulture);
+            parsed.QuoteTolleranzaReciproca = double.Parse(data[currentLine][2], CultureInfo.InvariantCulture);
             currentLine++;
         }
 
@@ -324,9 +329,9 @@ namespace CLMedit
                 throw new InvalidMytException("Errore, campo 'TOLLT' non trovato.");
             }
 
-            parsed.LineareTolleranzaChiusura = double.Parse(data[currentLine][1]);
-            parsed.QuoteTolleranzaChiusura = double.Parse(data[currentLine][2]);
-            parsed.AngolazioneTolleranzaChiusura = double.Parse(data[currentLine][3]);
+            parsed.LineareTolleranzaChiusura = double.Parse(data[currentLine][1], CultureInfo.InvariantCulture);
+            parsed.QuoteTolleranzaChiusura = double.Parse(data[currentLine][2], CultureInfo.InvariantCulture);
+            parsed.AngolazioneTolleranzaChiusura = double.Parse(data[currentLine][3], CultureInfo.InvariantCulture);
             currentLine++;
         }
 
@@ -418,7 +423,7 @@ namespace CLMedit
                 {
                     // One PFISS per call; the FINE loop calls this again for every further line.
                     // Missing fields throw ArgumentOutOfRangeException, which is not caught here.
-                    PuntiFissi punti = new() { Nome = data[currentLine][1], X = double.Parse(data[currentLine][2]), Y = double.Parse(data[currentLine][3]), Z = double.Parse(data[currentLine][4]) };
+                    PuntiFissi punti = new() { Nome = data[currentLine][1], X = double.Parse(data[currentLine][2], CultureInfo.InvariantCulture), Y = double.Parse(data[currentLine][3], CultureInfo.InvariantCulture), Z = double.Parse(data[currentLine][4], CultureInfo.InvariantCulture) };
                     parsed.PFissi.Add(punti);
 
                     currentLine++;
@@ -498,7 +503,7 @@ namespace CLMedit
 
             try
             {
-                parsed.Orien = new Orientamento { Punto = data[currentLine][1], Ang = double.Parse(data[currentLine][2]) };
+                parsed.Orien = new Orientamento { Punto = data[currentLine][1], Ang = double.Parse(data[currentLine][2], CultureInfo.InvariantCulture) };
             }
             catch (FormatException)
             {

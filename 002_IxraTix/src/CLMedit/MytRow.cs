@@ -90,8 +90,9 @@ namespace CLMedit
         public MytRow(int punti, string stazione, string punto, string codice, double hStrumento, double hPrisma,
                       double zenit, double azimut, double distInclinata)
         {
-            // A station cannot measure itself; this is checked before any field is set.
-            if (stazione == punto)
+            // A station cannot measure itself; this is checked before any field is set, on the
+            // upper-case names that the setters store.
+            if (stazione.ToUpper() == punto.ToUpper())
             {
                 throw new InvalidMytRowException("Il punto '" + punto + "' è uguale alla stazione '" + stazione + "'!");
             }
