@@ -98,12 +98,61 @@ namespace IxraTix.Tests
         {
             ConFinestra(dlg =>
             {
-                File.WriteAllText(libretto, File.ReadAllText(libretto).Replace("  98.5000", " 498.5000"));
-                using (var risposte = new Risponditore(Risponditore.File(libretto)))
+                Apri(dlg, libretto);
+                var errato = Path.Combine(cartella, "errato.myt");
+                var testo = File.ReadAllText(libretto).Replace("  98.5000", " 498.5000");
+                File.WriteAllText(errato, testo);
+                using (var risposte = new Risponditore(Risponditore.File(errato)))
                 {
                     Ui.Clic(dlg, "Apri_Click");
                     Assert.Equal(new[] { "Lo zenit deve essere compreso tra 0 e 400!" }, risposte.Messaggi);
                 }
+                // Salva scrive il libretto ancora aperto nel suo file, non in quello rifiutato.
+                Ui.Clic(dlg, "Salva_Click");
+                Assert.Equal(testo, File.ReadAllText(errato));
+            });
+        }
+
+        [Fact]
+        public void UnaStazioneInesistenteNellaPoligonaleFermaIlSalvataggioDiNuovoEIDatiRestano()
+        {
+            ConFinestra(dlg =>
+            {
+                Apri(dlg, libretto);
+                var poligonali = Griglia(dlg, "gridPoligonali");
+                using (var risposte = new Risponditore(Risponditore.Premi(DialogResult.OK), Risponditore.Premi(DialogResult.Yes), Risponditore.Premi(DialogResult.Yes)))
+                {
+                    poligonali.CurrentCell = poligonali.Rows[0].Cells[1];
+                    poligonali.CurrentCell.Value = "S9";
+                    Application.DoEvents();
+                    Ui.Clic(dlg, "EnterInCell", new KeyEventArgs(Keys.A));
+                    Ui.Clic(dlg, "Nuovo_Click");
+                    Assert.Equal(new[] { "E' stata inserita una stazione non esistente!", "Sei sicuro di voler creare un file nuovo?",
+                                         "Sono state apportate delle modifiche, salvare prima di creare un file nuovo?", "E' stata inserita una stazione non esistente!" }, risposte.Messaggi);
+                }
+                Assert.Equal(5, Modello(dlg).Rows.Count);
+                Assert.Equal(new[] { "S1", "S2" }, Modello(dlg).Poligonale.Single());
+            });
+        }
+
+        [Fact]
+        public void AprireUnAltroFileChiedeDiSalvareLeModifiche()
+        {
+            ConFinestra(dlg =>
+            {
+                Apri(dlg, libretto);
+                Seleziona(Griglia(dlg), 3);
+                Ui.Campo<TextBox>(dlg, "hPrisma").Text = "2.25";
+                Ui.Clic(dlg, "EnterInCell", new KeyEventArgs(Keys.Return));
+                var altro = Path.Combine(cartella, "altro.myt");
+                File.Copy(Ui.Dati("libretto4.myt"), altro);
+                using (var risposte = new Risponditore(Risponditore.Premi(DialogResult.Yes), Risponditore.File(altro)))
+                {
+                    Ui.Clic(dlg, "Apri_Click");
+                    Assert.Equal(new[] { "Sono state apportate delle modifiche, salvare prima di aprire un'altro file?" }, risposte.Messaggi);
+                }
+                Assert.Equal(2.25, new MytParser(libretto).Parse().Rows[3].HPrisma);
+                Assert.Equal(4, Modello(dlg).Punti);
             });
         }
 
@@ -177,6 +226,23 @@ namespace IxraTix.Tests
                     Assert.Equal(new[] { "La stazione X9 non esiste nelle battute predenti", "Il punto 'P1' è già presente per la stazione 'S1'!" }, risposte.Messaggi);
                 }
                 Assert.Equal(3, myt.Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void NeiFormatiADistanzaOrizzontaleSiSalvaQuellaScritta()
+        {
+            ConFinestra(dlg =>
+            {
+                Ui.Clic(dlg, "Nuovo_Click");
+                Ui.Campo<ComboBox>(dlg, "formatoDati").SelectedIndex = 1;
+                using (new Risponditore(Misura("s1", "p1")))
+                {
+                    Ui.Clic(dlg, "btNuovaStazione_Click");
+                }
+                Ui.Campo<TextBox>(dlg, "distOrizz").Text = "25";
+                Ui.Clic(dlg, "EnterInCell", new KeyEventArgs(Keys.Return));
+                Assert.Equal(25, Modello(dlg).Rows[0].DistOriz);
             });
         }
 

@@ -324,7 +324,11 @@ public class MytEditorDlg : Form
 			switch (MessageBox.Show("Sono state apportate delle modifiche, salvare prima di creare un file nuovo?", "Chiudi", MessageBoxButtons.YesNoCancel))
 			{
 			case DialogResult.Yes:
-				WriteFile(string.IsNullOrEmpty(path) ? GetSavePath() : path);
+				// A failed or cancelled save keeps the current data.
+				if (!WriteFile(string.IsNullOrEmpty(path) ? GetSavePath() : path))
+				{
+					break;
+				}
 				miniLog.Text = "File salvato.";
 				ClearAll();
 				miniLog.Text = "Nuovo.";
@@ -366,6 +370,11 @@ public class MytEditorDlg : Form
 
 	private void Apri_Click(object sender, EventArgs e)
 	{
+		// Unsaved edits are offered for saving first; a failed save cancels the opening.
+		if (modEffettuate && myt.Rows.Count > 0 && MessageBox.Show("Sono state apportate delle modifiche, salvare prima di aprire un'altro file?", "Chiudi", MessageBoxButtons.YesNo) == DialogResult.Yes && !WriteFile(path))
+		{
+			return;
+		}
 		OpenFileDialog openFileDialog = new OpenFileDialog();
 		openFileDialog.Filter = "Myt Files (*.myt)|*.myt";
 		openFileDialog.FilterIndex = 0;
@@ -391,21 +400,22 @@ public class MytEditorDlg : Form
 	}
 
 	/// <summary>
-	/// Loads m_MytName into the model and every tab. A parse row error aborts early, leaving the
-	/// grids with the previous contents. loading is reset in finally on every path.
+	/// Loads m_MytName into the model and every tab. A parse error aborts early, leaving the grids
+	/// with the previous contents and path on the previous file, so Salva does not write them
+	/// into the file that failed. loading is reset in finally on every path.
 	/// </summary>
 	private void FillData()
 	{
 		try
 		{
-			path = m_MytName;
-			directoryPath = Path.GetDirectoryName(path);
 			loading = true;
 			miniLog.Text = "Inizio caricamento.";
 			try
 			{
-				MytParser mytParser = new MytParser(path);
+				MytParser mytParser = new MytParser(m_MytName);
 				myt = mytParser.Parse();
+				path = m_MytName;
+				directoryPath = Path.GetDirectoryName(path);
 				miniLog.Text = "Parsing dei dati.";
 			}
 			catch (InvalidMytRowException ex)
@@ -456,7 +466,10 @@ public class MytEditorDlg : Form
 	{
 		if (modEffettuate && myt.Rows.Count > 0 && MessageBox.Show("Sono state apportate delle modifiche, salvare prima di aprire un'altro file?", "Chiudi", MessageBoxButtons.YesNo) == DialogResult.Yes)
 		{
-			WriteFile(path);
+			if (!WriteFile(path))
+			{
+				return;
+			}
 			miniLog.Text = "File salvato.";
 		}
 		string filePath = GetPath();
@@ -469,14 +482,14 @@ public class MytEditorDlg : Form
 		{
 			m_MytName = filePath;
 			m_regMan.set(RegManager.RegEntries.HKLMOREHKLOCMACHINE, "MEdit", null, "MytName", m_MytName, RegistryValueKind.String);
-			path = filePath;
-			directoryPath = Path.GetDirectoryName(path);
 			loading = true;
 			miniLog.Text = "Inizio caricamento.";
 			try
 			{
-				MytParser mytParser = new MytParser(path);
+				MytParser mytParser = new MytParser(filePath);
 				myt = mytParser.Parse();
+				path = filePath;
+				directoryPath = Path.GetDirectoryName(path);
 				miniLog.Text = "Parsing dei dati.";
 			}
 			catch (InvalidMytRowException ex)
@@ -919,14 +932,25 @@ public class MytEditorDlg : Form
 	}
 
 	/// <summary>
-	/// Every committed traverse cell edit immediately rebuilds the model and the grid, except while
-	/// loading or when the new value is empty.
+	/// Every committed traverse cell edit rebuilds the model and the grid, except while loading or
+	/// when the new value is empty. The rebuild runs once the event is over, since it clears the
+	/// grid and moves its current cell, and a station that does not exist is shown as an error.
 	/// </summary>
 	private void GridPoligonaliChangeValue(object sender, DataGridViewCellEventArgs e)
 	{
 		if (!loading && gridPoligonali.CurrentCell.Value.ToString() != "")
 		{
-			SalvaPolig();
+			BeginInvoke(new Action(() =>
+			{
+				try
+				{
+					SalvaPolig();
+				}
+				catch (MeditException ex)
+				{
+					MessageBox.Show(ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				}
+			}));
 		}
 	}
 
@@ -1264,7 +1288,8 @@ public class MytEditorDlg : Form
 	/// <summary>
 	/// Writes the edit boxes back into the model at the current row. Cancels if the station is new
 	/// and the user declines, or if the point name already exists under that station on another
-	/// row. Format 4 takes the distance from distOrizz; all other formats take it from distIncl.
+	/// row. Format 3 takes the distance from distIncl; all other formats take it from distOrizz,
+	/// the box that UpdateFields leaves editable.
 	/// </summary>
 	private void SalvaDati()
 	{
@@ -1295,7 +1320,7 @@ public class MytEditorDlg : Form
 					try
 					{
 						double num = double.Parse(distIncl.Text);
-						if (myt.Punti == 4)
+						if (myt.Punti != 3)
 						{
 							num = double.Parse(distOrizz.Text);
 						}
@@ -1329,7 +1354,7 @@ public class MytEditorDlg : Form
 					try
 					{
 						double num2 = double.Parse(distIncl.Text);
-						if (myt.Punti == 4)
+						if (myt.Punti != 3)
 						{
 							num2 = double.Parse(distOrizz.Text);
 						}
@@ -1423,7 +1448,7 @@ public class MytEditorDlg : Form
 
 	/// <summary>
 	/// Replaces myt.PFissi wholesale. A null cell throws NullReferenceException, which is not
-	/// caught here. A parse error leaves the list partly filled with the rows read so far.
+	/// caught here. A parse error leaves the previous list in the model.
 	/// </summary>
 	private void SalvaPFissi()
 	{
@@ -1431,7 +1456,7 @@ public class MytEditorDlg : Form
 		{
 			return;
 		}
-		myt.PFissi = new List<PuntiFissi>();
+		List<PuntiFissi> pFissi = new List<PuntiFissi>();
 		try
 		{
 			for (int i = 0; i < gridPFiss.RowCount; i++)
@@ -1443,10 +1468,11 @@ public class MytEditorDlg : Form
 					Y = double.Parse(gridPFiss.Rows[i].Cells[2].Value.ToString()),
 					Z = double.Parse(gridPFiss.Rows[i].Cells[3].Value.ToString())
 				};
-				myt.PFissi.Add(item);
+				pFissi.Add(item);
 				modEffettuate = true;
 				miniLog.Text = "Punti fissi salvati.";
 			}
+			myt.PFissi = pFissi;
 		}
 		catch (FormatException)
 		{
