@@ -80,6 +80,8 @@ namespace IxraTix.Tests
                 Assert.Equal("P2", griglia.Rows[1].Cells["a"].Value);
                 Assert.Equal(true, griglia.Rows[1].Cells["polare"].Value);
                 Assert.Equal("muro nord", griglia.Rows[0].Cells["descrizione"].Value);
+                Assert.Equal(10.5, griglia.Rows[0].Cells["azimut"].Value);
+                Assert.Equal(98.2, griglia.Rows[0].Cells["zenit"].Value);
 
                 Espandi(griglia, 0);
                 var dettaglio = Griglia(dlg, true);
@@ -236,12 +238,19 @@ namespace IxraTix.Tests
             ConFinestra((dlg, cartella) =>
             {
                 var file = Path.Combine(cartella, "rotto.ini");
-                File.WriteAllText(file, "[Dati Profilo]\nriga1=S1 P1 10.5\n");
+                var testo = "[Dati Profilo]\nriga1=S1 P1 10.5 98.2 12.3 C1\nriga2=S1 P2 10.5\n";
+                File.WriteAllText(file, testo);
                 using (var risposte = new Risponditore(Risponditore.File(file)))
                 {
                     Ui.Clic(dlg, "btnSeleziona_Click");
                     Assert.Equal(new[] { "Il file selezionato non è valido" }, risposte.Messaggi);
                 }
+                // Salva non riscrive il file letto solo in parte: chiede un nome, qui annullato.
+                using (new Risponditore())
+                {
+                    Ui.Clic(dlg, "btnSalva_Click");
+                }
+                Assert.Equal(testo, File.ReadAllText(file));
             });
         }
     }

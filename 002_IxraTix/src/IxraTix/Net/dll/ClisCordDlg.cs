@@ -145,7 +145,7 @@ namespace IxraTix.Net.dll {
             colA.FieldName = "a";
             colA.OptionsColumn.ReadOnly = true;
             colA.Visible = true;
-            colA.VisibleIndex = 0;
+            colA.VisibleIndex = 1;
             this.grdinfo.Columns.Add(colA);
             this.grdinfo.Columns.AddVisible("azimut", "Azimut");
             this.grdinfo.Columns.AddVisible("zenit", "Zenit");
@@ -281,7 +281,7 @@ namespace IxraTix.Net.dll {
 
         private void btnSeleziona_Click(object sender, EventArgs e) {
             fDlgSeleziona.Filter = "INI|*.ini;*.icc";
-            fDlgSeleziona.InitialDirectory = Environment.SpecialFolder.MyComputer.ToString();
+            fDlgSeleziona.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
             if (fDlgSeleziona.ShowDialog() == DialogResult.OK) {
                 var filename = fDlgSeleziona.FileName;
                 edtSeleziona.Text = filename;
@@ -656,7 +656,9 @@ namespace IxraTix.Net.dll {
                 processSezioni(iniMan);
             } catch (Exception) {
                 // Any read or parse failure ends here. Rows and fields loaded before the failure
-                // stay in place.
+                // stay in place, but the path box is emptied, so Salva asks for a name instead of
+                // overwriting the file with only part of it.
+                edtSeleziona.Text = "";
                 MessageBox.Show("Il file selezionato non è valido");
             }
         }
@@ -709,10 +711,10 @@ namespace IxraTix.Net.dll {
                 datiProf.a = datiProf.a.Replace('*', ' ').Trim();
                 datiProf.polare = true;
             }
-            // Unlike the distance, azimuth and zenith are not passed through commaToDot, so here
-            // they must already use a dot.
-            datiProf.azimut = double.Parse(splittedVal[2], NumberStyles.Number, c);
-            datiProf.zenit = double.Parse(splittedVal[3], NumberStyles.Number, c);
+            // Like the distance, azimuth and zenith are passed through commaToDot, so "12,5" reads
+            // as 12.5 and not as a thousands group.
+            datiProf.azimut = double.Parse(commaToDot(splittedVal[2]), NumberStyles.Number, c);
+            datiProf.zenit = double.Parse(commaToDot(splittedVal[3]), NumberStyles.Number, c);
             datiProf.distanza = double.Parse(commaToDot(splittedVal[4]), NumberStyles.Number, c);
             datiProf.codPunto = splittedVal[5];
             // Fields 0–5 are required. A shorter line throws IndexOutOfRange, which loadINIFile
@@ -786,7 +788,7 @@ namespace IxraTix.Net.dll {
 
         private string loadHeaderFile() {
             fDlgSeleziona.Filter = "INT|*.int";
-            fDlgSeleziona.InitialDirectory = Environment.SpecialFolder.MyComputer.ToString();
+            fDlgSeleziona.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
             if (fDlgSeleziona.ShowDialog() == DialogResult.OK) {
                 // Only the file name is kept, not the folder. On cancel the box receives null and
                 // shows as empty.
@@ -798,7 +800,7 @@ namespace IxraTix.Net.dll {
 
         private string loadLegendFile() {
             fDlgSeleziona.Filter = "TAB|*.tab";
-            fDlgSeleziona.InitialDirectory = Environment.SpecialFolder.MyComputer.ToString();
+            fDlgSeleziona.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
             if (fDlgSeleziona.ShowDialog() == DialogResult.OK) {
 
                 return Path.GetFileName(fDlgSeleziona.FileName);
@@ -827,8 +829,8 @@ namespace IxraTix.Net.dll {
                 System.Windows.Forms.MessageBox.Show("Seleziona un file prima di copiare", "Errore", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
-            // The initial folder is set to the source file's full path, not its folder.
-            this.fDlgCopyFile.InitialDirectory = source;
+            // The dialog opens in the source file's folder.
+            this.fDlgCopyFile.InitialDirectory = Path.GetDirectoryName(source);
             // Suggests a name like "rilievo-Copia.ini" next to the original.
             this.fDlgCopyFile.FileName = Path.GetFileNameWithoutExtension(source) + "-Copia" + Path.GetExtension(source);
             this.fDlgCopyFile.Filter = Path.GetExtension(source).Replace(".", "").ToUpper() + "|*" + Path.GetExtension(source);
@@ -850,7 +852,7 @@ namespace IxraTix.Net.dll {
 
 
         private string saveAsDialog() {
-            fDlgSaveFile.InitialDirectory = Environment.SpecialFolder.MyComputer.ToString();
+            fDlgSaveFile.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
             fDlgSaveFile.Filter = "INI|*.ini|ICC|*.icc";
             if (fDlgSaveFile.ShowDialog() == DialogResult.OK) {
                 return fDlgSaveFile.FileName;
