@@ -68,9 +68,10 @@ namespace IxraTix.Tests
                 Ui.Campo<TextBox>(dlg, "MaxNumber").Text = "6";
                 using (var risposte = new Risponditore())
                 {
-                    Ui.Clic(dlg, "CrateRibbon_Click");
+                    Ui.Campo<Button>(dlg, "CrateRibbon").PerformClick();
                     Assert.Equal(new[] { "Il numero di righe deve essere compreso tra 1 e 5!" }, risposte.Messaggi);
                 }
+                Assert.Equal(DialogResult.None, dlg.DialogResult);
                 Assert.Empty(dlg.menuSelected);
                 Assert.False(dlg.m_createRibbon);
                 Assert.Equal(0, dlg.m_MaxNumber);

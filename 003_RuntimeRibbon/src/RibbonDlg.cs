@@ -49,12 +49,13 @@ namespace RuntimeRibbon
 		private void CrateRibbon_Click(object sender, EventArgs e)
 		{
 			// The list is replaced before validation, so a rejected limit leaves callers an empty
-			// selection, with m_createRibbon and the limit unchanged.
+			// selection, with m_createRibbon and the limit unchanged; the dialog then stays open.
 			this.menuSelected = new List<string>();
             int maxNumber;
             if (!int.TryParse(MaxNumber.Text, out maxNumber) || maxNumber < 1 || maxNumber > 5)
 			{
 				MessageBox.Show("Il numero di righe deve essere compreso tra 1 e 5!");
+				this.DialogResult = DialogResult.None;
 				return;
 			}
 			this.m_MaxNumber = maxNumber;
