@@ -113,6 +113,15 @@ namespace IxraTix.Tests
                 Ui.Campo<CheckBox>(dlg, "ckbBreve").Checked = true;
                 Ui.Campo<ComboBox>(dlg, "cmbFormato").SelectedIndex = 2;
                 Assert.Equal("1,396000.200,4990000.100,235.300,\"Caposaldo\"", File.ReadAllLines(EsportaTxt(dlg, "breve.xyz"))[0]);
+                // Un file bloccato da un altro programma viene segnalato e la finestra resta utilizzabile.
+                var bloccato = Path.Combine(cartella, "bloccato.xyz");
+                using (new FileStream(bloccato, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                {
+                    EsportaTxt(dlg, "bloccato.xyz");
+                }
+                Assert.True(dlg.Enabled);
+                Assert.Contains("Errore: impossibile creare il file " + bloccato, dlg.rchLog.Text);
+                Assert.DoesNotContain("Creato file .xyz:\n" + bloccato, dlg.rchLog.Text);
                 using (var riaperta = Nuova())
                 {
                     Assert.Equal("Virgola", Ui.Campo<ComboBox>(riaperta, "cmbSepara").SelectedItem);
@@ -165,6 +174,47 @@ namespace IxraTix.Tests
                     Ui.Clic(dlg, "btnEsportaPregeo_Click");
                 }
                 Assert.Equal("ROSSI MARIO", tecnico);
+            });
+        }
+
+        [Fact]
+        public void PregeoLasciaVuotiIDatiDiUnRoverSenzaVettoreESenzaSetup()
+        {
+            string Togli(string testo, string inizio, string fine)
+            {
+                var i = testo.IndexOf(inizio);
+                return testo.Remove(i, testo.IndexOf(fine, i) + fine.Length - i);
+            }
+            File.WriteAllText(xml, Togli(Togli(File.ReadAllText(xml), "<GPSSetup id=\"S13\"", "</GPSSetup>"), "<GPSVector setupID_A=\"S1\" setupID_B=\"S13\"", "</GPSVector>"));
+            ConFinestra(dlg =>
+            {
+                Importa(dlg);
+                var dat = Path.Combine(cartella, "rover.dat");
+                using (new Risponditore(CompilaPregeo(), Risponditore.File(dat)))
+                {
+                    Ui.Clic(dlg, "btnEsportaPregeo_Click");
+                }
+                var righe = File.ReadAllLines(dat);
+                Assert.Equal("2|GPS0012|-40.1234,55.2345,63.3456|0.0001,0.0002,0.0003,0.0004,0.0005,0.0006|PDOP=1.8|2.000|PL|", righe[3]);
+                Assert.Equal("2|GPS0013|,,|,,,,,|PDOP=2.1||XX|", righe[4]);
+            });
+        }
+
+        [Fact]
+        public void PregeoConUnErroreNelFileNonSegnalaSuccesso()
+        {
+            File.WriteAllText(xml, File.ReadAllText(xml).Replace("Coordinates>", "Coordinata>"));
+            ConFinestra(dlg =>
+            {
+                Importa(dlg);
+                using (var risposte = new Risponditore(CompilaPregeo(), Risponditore.File(Path.Combine(cartella, "errore.dat"))))
+                {
+                    Ui.Clic(dlg, "btnEsportaPregeo_Click");
+                    Assert.Single(risposte.Messaggi);
+                }
+                Assert.Contains("Errore nella lettura del file xml", dlg.rchLog.Text);
+                Assert.DoesNotContain("Creato file Pregeo", dlg.rchLog.Text);
+                Assert.DoesNotContain("File di testo associato", dlg.rchLog.Text);
             });
         }
 

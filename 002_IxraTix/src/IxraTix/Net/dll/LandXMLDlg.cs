@@ -138,7 +138,8 @@ namespace IxraTix.Net.dll
 				//Add menu items to ContextMenu
 				contextMenuStrip1.Items.Add(menuItemCopy);
 
-				//Set ContextMenu
+				//Set ContextMenu, releasing the one made at the previous right-click
+				rchLog.ContextMenuStrip?.Dispose();
 				rchLog.ContextMenuStrip = contextMenuStrip1;
 			}
 		}
@@ -174,9 +175,17 @@ namespace IxraTix.Net.dll
 		/// <summary>
 		/// Writes one line per point of the imported file using the format chosen in cmbFormato;
 		/// the enum order must match the combo items, since the selected index is cast straight to
-		/// EExportFormat. The form is disabled while writing and re-enabled afterwards.
+		/// EExportFormat. The form is disabled while writing and re-enabled afterwards; a file that
+		/// cannot be created is logged and gives false, with the form left enabled.
 		/// </summary>
 		private bool EsportaTxt(string fName, string separatore) {
+			// Creating and closing the file first turns a locked or bad path into a logged failure
+			// instead of an exception from the writer below.
+			try { File.CreateText(fName).Close(); }
+			catch {
+				UpdateLog(@"Errore: impossibile creare il file " + fName, @"error");
+				return false;
+			}
 			EnableFormControls(false);
 			var pt_name = @"";
 			var PtCodeFix = separatore.Equals(@"Virgola", StringComparison.InvariantCultureIgnoreCase) ? @"," : @" ";
@@ -185,7 +194,7 @@ namespace IxraTix.Net.dll
 			EExportFormat formato = (EExportFormat)cmbFormato.SelectedIndex;
 			using(var sfile = new StreamWriter(fName)) {
 				var sb = new StringBuilder();
-				foreach (CgPoint pt in m_myxml.CgPoint){
+				foreach (CgPoint pt in m_myxml.CgPoint ?? new CgPoint[0]){
 					if (m_bSemplifica) {
 						// The short name drops every "GPS" and then leading zeros, so "GPS0012"
 						// becomes "12"; a name made only of zeros becomes empty.
@@ -388,13 +397,14 @@ namespace IxraTix.Net.dll
 			try {
 				string _Str;
 				XmlSerializer myserial = new XmlSerializer(typeof(LandXML));
-				XmlTextReader reader = new XmlTextReader(m_xmlName);
-				// Namespaces are turned off so elements match the serializer's class names
-				// whatever namespace the file declares; the resolver is cleared so no external
-				// resources are fetched while reading.
-				reader.Namespaces = false;
-				reader.XmlResolver = null;
-				m_myxml = (LandXML)myserial.Deserialize(reader);
+				using (XmlTextReader reader = new XmlTextReader(m_xmlName)) {
+					// Namespaces are turned off so elements match the serializer's class names
+					// whatever namespace the file declares; the resolver is cleared so no external
+					// resources are fetched while reading.
+					reader.Namespaces = false;
+					reader.XmlResolver = null;
+					m_myxml = (LandXML)myserial.Deserialize(reader);
+				}
 				// Starts true and is cleared when any of the Survey or HexagonLandXML sections is
 				// missing; the cadastral export is refused unless all were found.
 				m_PregeoOK = true;
@@ -500,7 +510,7 @@ namespace IxraTix.Net.dll
 			} catch (Exception verr) {
 				MessageBox.Show(verr.Message, @"Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				UpdateLog(" ", @"");
-				UpdateLog(" Errore nella lettura del file xml " + verr.Message, @"errore");
+				UpdateLog(" Errore nella lettura del file xml " + verr.Message, @"error");
 				return;
 			}
 
@@ -515,7 +525,7 @@ namespace IxraTix.Net.dll
 				m_LatLonFile = m_LatLonFile.Remove(ei) + ".llh";
 				if (!CreaFileLatLong(m_LatLonFile, cmbSepara.SelectedItem.ToString())) {
 					UpdateLog(" ", "");
-					UpdateLog(" Errore in fase di creazione del file Lat/Lon " + m_LatLonFile, @"errore");
+					UpdateLog(" Errore in fase di creazione del file Lat/Lon " + m_LatLonFile, @"error");
 				}
 			}
 			m_PregeoFile = "";
@@ -553,7 +563,7 @@ namespace IxraTix.Net.dll
 				return;
 			}
 
-			var _Prg_dlg = new PregeoDlg();
+			using var _Prg_dlg = new PregeoDlg();
 			if (m_Eseguito) {
 				if (m_bSemplifica) {
 					m_Semplifica = "1";
@@ -575,7 +585,9 @@ namespace IxraTix.Net.dll
 			// The text export sits beside the cadastral file, taking its name from it with ".dat"
 			// replaced by ".xyz", and always uses the space separator.
 			m_xyzFile = m_PregeoFile.Replace(@".dat", @".xyz");
-			EsportaTxt(m_xyzFile, @"Spazio");
+			if (!EsportaTxt(m_xyzFile, @"Spazio")) {
+				return;
+			}
 			string _Msg = string.Format("File di testo associato:\n{0}", m_xyzFile);
 			UpdateLog(_Msg, @"");
 			rchLog.ScrollToCaret();
@@ -624,7 +636,7 @@ namespace IxraTix.Net.dll
 
 			// Specificare il percorso del file in cui deve essere
 			// salvato l'xyz
-			var dlg_save = new SaveFileDialog();
+			using (var dlg_save = new SaveFileDialog())
 			{
 				_xyzName = string.Format(@"{0}.xyz", m_xyzName);
 				dlg_save.InitialDirectory = Path.GetDirectoryName(m_xmlName);
@@ -642,7 +654,9 @@ namespace IxraTix.Net.dll
 
 				m_xyzPath = dlg_save.FileName;
 				UpdateLog(@"=================== Esporta xyz ====================", @"");
-				EsportaTxt(m_xyzPath, cmbSepara.SelectedItem.ToString());
+				if (!EsportaTxt(m_xyzPath, cmbSepara.SelectedItem.ToString())) {
+					return;
+				}
 				UpdateLog(string.Format("Creato file .xyz:\n{0}", m_xyzPath), @"");
 				rchLog.ScrollToCaret();
 			}
@@ -739,7 +753,7 @@ namespace IxraTix.Net.dll
 						}
 						return new { Cod = cod, Descr = descr};
 					})
-					.AsParallel()) {
+					.AsParallel().AsOrdered()) {
 				if (!string.IsNullOrWhiteSpace(x.Cod) && !string.IsNullOrWhiteSpace(x.Descr)) {
 					m_CodiciDescr[x.Cod.ToUpper()] = x.Descr;
 				}

@@ -216,7 +216,7 @@ namespace IxraTix.Net.dll
 
         private void cmbVersione_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cmbVersione.SelectedText == "10.0")
+            if (cmbVersione.SelectedItem?.ToString() == "10.0")
             {
                 txtVersione.Text = "10.0-G APAG 1.13";
             }
@@ -360,7 +360,7 @@ namespace IxraTix.Net.dll
             // ***FINE***CONTROLLO CAMPI***
 
             // ***INIZIO***nome file***
-            SaveFileDialog sfd = new SaveFileDialog();
+            using SaveFileDialog sfd = new SaveFileDialog();
             // The year is the third dash-separated part of txtData. A protocol of "123456789U"
             // then gives the name year + "123456789U.dat".
             string strAnno = txtData.Text.Split('-')[2];    //postazione 2 della data
@@ -444,12 +444,14 @@ namespace IxraTix.Net.dll
                             m_myxml.HexagonLandXML.ElementAt(0).Point.ElementAt(cgo).Coordinates.ElementAt(0).WGS84.ElementAt(0).Cartesian.ElementAt(0).z,     //quota
                             antPuntRif);     //altezza antenna su puntoRif
 
-                            // Variabili
-                            string Dx = ""; string Dy = ""; string Dz = ""; string antPuntLoc = ""; // valori scarto e altezza antenna per ciascun punto singolo in GPS
-                            string XX = ""; string XY = ""; string XZ = ""; string YY = ""; string YZ = ""; string ZZ = ""; // matrice errore%
-                                                                                                                            // Per ciascun punto singolo in GPS
+                            // Per ciascun punto singolo in GPS
                             for (int cg = 0; cg < m_myxml.HexagonLandXML.ElementAt(0).Survey.ElementAt(0).GPSSetup.Count(); cg++)
                             {
+                                // Variabili, declared for each rover so that one with no vector
+                                // or setup in the second survey gets empty fields, not the
+                                // previous rover's values.
+                                string Dx = ""; string Dy = ""; string Dz = ""; string antPuntLoc = ""; // valori scarto e altezza antenna per ciascun punto singolo in GPS
+                                string XX = ""; string XY = ""; string XZ = ""; string YY = ""; string YZ = ""; string ZZ = ""; // matrice errore%
                                 // A setup whose RTKInfo has no reference cannot be tied to a base
                                 // station; it is logged and skipped.
                                 if (m_myxml.HexagonLandXML.ElementAt(0).Survey.ElementAt(0).GPSSetup.ElementAt(cg).GPSPosition.ElementAt(0).RTKInfo.ElementAt(0).referenceRef == null)
@@ -543,6 +545,8 @@ namespace IxraTix.Net.dll
                     UpdateLog(" ");
                     UpdateLog(" Errore nella lettura del file xml " + ex.Message, "error");
                     UpdateLog("End!");
+                    // The file is left incomplete: no success is logged and the dialog stays open.
+                    return;
                 }
             }
 
@@ -1013,6 +1017,7 @@ namespace IxraTix.Net.dll
             this.txtQuota.Size = new System.Drawing.Size(112, 20);
             this.txtQuota.TabIndex = 0;
             this.txtQuota.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtQuota.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtQuota_KeyPress);
             // 
             // ckbCodDesc
             // 
