@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -40,7 +39,7 @@ public class MytEditorDlg : Form
 	/// </summary>
 	private bool modNonSalvate;
 
-	private CLMedit.Myt myt;
+	private Myt myt;
 
 	private string path;
 
@@ -256,10 +255,10 @@ public class MytEditorDlg : Form
 
 	public MytEditorDlg()
 	{
-		myt = new CLMedit.Myt();
+		myt = new Myt();
 		eventLog = new List<string>();
 		log = new Log(eventLog);
-		base.StartPosition = FormStartPosition.CenterScreen;
+		StartPosition = FormStartPosition.CenterScreen;
 		InitializeComponent();
 		eventLog.Add("Data            | Ora       |\tEvento");
 		eventLog.Add("------------------------------------------------------------------------------------------------------------");
@@ -271,7 +270,7 @@ public class MytEditorDlg : Form
 	{
 		// All number parsing and ToString in this form depend on this culture; the file and the
 		// default tolerance text "0.5" both use '.'.
-		System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+		Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
 		loading = false;
 		modEffettuate = false;
 		dataGridView1.ReadOnly = true;
@@ -448,9 +447,9 @@ public class MytEditorDlg : Form
 		{
 			MessageBox.Show("Il file si interrompe bruscamente.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
-		catch (Exception ex3)
+		catch (Exception ex)
 		{
-			MessageBox.Show(ex3.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		finally
 		{
@@ -520,9 +519,9 @@ public class MytEditorDlg : Form
 		{
 			MessageBox.Show("Il file si interrompe bruscamente.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
-		catch (Exception ex3)
+		catch (Exception ex)
 		{
-			MessageBox.Show(ex3.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		finally
 		{
@@ -609,11 +608,11 @@ public class MytEditorDlg : Form
 					}
 				}
 			}
-			List<string> list = new List<string>();
-			foreach (int item in indexes)
+			List<string> stazioni = new List<string>();
+			foreach (int index in indexes)
 			{
-				string punto = myt.Rows[item].Punto;
-				if (!myt.Rows.IsPuntoStazione(punto) || list.Contains(punto))
+				string punto = myt.Rows[index].Punto;
+				if (!myt.Rows.IsPuntoStazione(punto) || stazioni.Contains(punto))
 				{
 					continue;
 				}
@@ -624,15 +623,15 @@ public class MytEditorDlg : Form
 				}
 				if (MessageBox.Show("Stai per eliminare la stazione '" + punto + "' sei sicuro di volerlo fare? (Verranno eliminati tutti i suoi punti e i riferimenti!)", "Attenzione", MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
-					list.Add(punto);
+					stazioni.Add(punto);
 					continue;
 				}
 				return;
 			}
 			for (int i = 0; i < myt.Rows.Count; i++)
 			{
-				CLMedit.MytRow mytRow = myt.Rows[i];
-				if ((list.Contains(mytRow.Stazione) || list.Contains(mytRow.Punto)) && !indexes.Contains(i))
+				MytRow mytRow = myt.Rows[i];
+				if ((stazioni.Contains(mytRow.Stazione) || stazioni.Contains(mytRow.Punto)) && !indexes.Contains(i))
 				{
 					indexes.Add(i);
 				}
@@ -656,9 +655,9 @@ public class MytEditorDlg : Form
 			dataGridView1.CurrentCell = dataGridView1.Rows[rowIndex - start].Cells[0];
 			dataGridView1.CurrentCell.Selected = true;
 		}
-		catch (MeditException ex2)
+		catch (MeditException ex)
 		{
-			MessageBox.Show(ex2.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 	}
 
@@ -689,7 +688,7 @@ public class MytEditorDlg : Form
 		int count = myt.Rows.Count;
 		// With a single grid row (new file or placeholder), a blank row is passed instead of the
 		// selection.
-		CLMedit.MytRow mytRow = ((dataGridView1.RowCount != 1) ? myt.Rows[dataGridView1.SelectedRows[0].Index] : new CLMedit.MytRow());
+		MytRow mytRow = ((dataGridView1.RowCount != 1) ? myt.Rows[dataGridView1.SelectedRows[0].Index] : new MytRow());
 		new AggiungiStazioneDlg(myt, mytRow, myt.Punti).ShowDialog();
 		// The dialog signals success only by adding rows; an unchanged count means it was
 		// cancelled.
@@ -729,9 +728,9 @@ public class MytEditorDlg : Form
 			return;
 		}
 		UpdateWindow();
-		int num = aggiungiPuntoDlg.LastIndexForStation(myt.Rows, myt.Rows[rowIndex].Stazione);
-		miniLog.Text = "Riga " + num + " aggiunta.";
-		dataGridView1.CurrentCell = dataGridView1.Rows[num].Cells[0];
+		int lastIndex = aggiungiPuntoDlg.LastIndexForStation(myt.Rows, myt.Rows[rowIndex].Stazione);
+		miniLog.Text = "Riga " + lastIndex + " aggiunta.";
+		dataGridView1.CurrentCell = dataGridView1.Rows[lastIndex].Cells[0];
 		dataGridView1.CurrentCell.Selected = true;
 		modEffettuate = true;
 	}
@@ -745,10 +744,10 @@ public class MytEditorDlg : Form
 	{
 		if (myt.Rows.Count > 0)
 		{
-			string path = GetPath();
-			if (!(path == ""))
+			string filePath = GetPath();
+			if (filePath != "")
 			{
-				foreach (CLMedit.MytRow row in new MytParser(path).Parse().Rows)
+				foreach (MytRow row in new MytParser(filePath).Parse().Rows)
 				{
 					myt.Rows.Add(row);
 				}
@@ -775,12 +774,12 @@ public class MytEditorDlg : Form
 			MessageBox.Show("Nulla da modificare.", "Avviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			return;
 		}
-		string codice = "";
-		CambiaCodiceDlg cambiaCodiceDlg = new CambiaCodiceDlg(codice);
+		string nuovoCodice = "";
+		CambiaCodiceDlg cambiaCodiceDlg = new CambiaCodiceDlg(nuovoCodice);
 		int rowIndex = dataGridView1.CurrentCell.RowIndex;
 		cambiaCodiceDlg.ShowDialog();
-		codice = cambiaCodiceDlg.NewCodice;
-		if (string.IsNullOrEmpty(codice))
+		nuovoCodice = cambiaCodiceDlg.NewCodice;
+		if (string.IsNullOrEmpty(nuovoCodice))
 		{
 			miniLog.Text = "Modifica codice annullata.";
 			return;
@@ -791,14 +790,14 @@ public class MytEditorDlg : Form
 		{
 			if (dataGridView1.Rows[i].Selected)
 			{
-				myt.Rows.CambiaCodice(codice, i);
+				myt.Rows.CambiaCodice(nuovoCodice, i);
 				continue;
 			}
 			for (int j = 0; j < dataGridView1.ColumnCount; j++)
 			{
 				if (dataGridView1[j, i].Selected)
 				{
-					myt.Rows.CambiaCodice(codice, i);
+					myt.Rows.CambiaCodice(nuovoCodice, i);
 				}
 			}
 		}
@@ -1102,7 +1101,7 @@ public class MytEditorDlg : Form
 	/// </summary>
 	private void LogEvent(object sender, EventArgs e)
 	{
-		System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("it-IT");
+		Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("it-IT");
 		// A header block is added whenever the list size is a multiple of 30. The three header
 		// lines themselves move the count, so the interval between headers is not exactly 30
 		// events.
@@ -1113,11 +1112,11 @@ public class MytEditorDlg : Form
 			eventLog.Add("------------------------------------------------------------------------------------------------------------");
 		}
 		// The timestamp is formatted under the it-IT culture set above.
-		eventLog.Add(System.DateTime.Now.ToString() + "\t" + miniLog.Text);
+		eventLog.Add(DateTime.Now.ToString() + "\t" + miniLog.Text);
 		log.AggiornaLog();
 		// Must be restored: every double.Parse in this form relies on '.' as the decimal
 		// separator.
-		System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+		Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
 	}
 
 	private void ShowLog(object sender, EventArgs e)
@@ -1268,14 +1267,14 @@ public class MytEditorDlg : Form
 		hPrisma.Text = dataGridViewRow.Cells[4].Value?.ToString() ?? "";
 		azimut.Text = dataGridViewRow.Cells[5].Value?.ToString() ?? "";
 		zenit.Text = dataGridViewRow.Cells[6].Value?.ToString() ?? "";
-		distIncl.Text = Math.Round((double)dataGridViewRow.Cells[7].Value, 3).ToString() ?? "";
-		distOrizz.Text = Math.Round((double)dataGridViewRow.Cells[8].Value, 3).ToString() ?? "";
-		dislivello.Text = Math.Round((double)dataGridViewRow.Cells[9].Value, 3).ToString() ?? "";
+		distIncl.Text = Math.Round((double)dataGridViewRow.Cells[7].Value, 3).ToString();
+		distOrizz.Text = Math.Round((double)dataGridViewRow.Cells[8].Value, 3).ToString();
+		dislivello.Text = Math.Round((double)dataGridViewRow.Cells[9].Value, 3).ToString();
 		rowNum.Text = (rowIndex + 1) + "/" + dataGridView1.RowCount;
 		primaStazioneOrigRil.Text = ((myt.Rows.Count == 0) ? "" : myt.Rows[0].Stazione);
 		// Station names are only ever added to the known-point combos, never removed, so deleted
 		// stations stay listed until restart.
-		foreach (CLMedit.MytRow row in myt.Rows)
+		foreach (MytRow row in myt.Rows)
 		{
 			if (!punto1ComboBox.Items.Contains(row.Stazione))
 			{
@@ -1293,7 +1292,7 @@ public class MytEditorDlg : Form
 	/// </summary>
 	private void SalvaDati()
 	{
-		bool flag = myt.Rows.IsPuntoStazione(punto.Text);
+		bool puntoStazione = myt.Rows.IsPuntoStazione(punto.Text);
 		if (!myt.Rows.StazionePresente(stazione.Text) && MessageBox.Show("La stazione inserita è nuova, vuoi aggiungerla?", "Attenzione", MessageBoxButtons.YesNo) == DialogResult.No)
 		{
 			miniLog.Text = "Aggiornamento tabella annullato.";
@@ -1315,16 +1314,16 @@ public class MytEditorDlg : Form
 				int columnIndex = dataGridView1.CurrentCell.ColumnIndex;
 				// Renaming a row to the name of an existing station asks for an extra confirmation
 				// before the change.
-				if (flag && myt.Rows[index].Punto != punto.Text)
+				if (puntoStazione && myt.Rows[index].Punto != punto.Text)
 				{
 					try
 					{
-						double num = double.Parse(distIncl.Text);
+						double distanza = double.Parse(distIncl.Text);
 						if (myt.Punti != 3)
 						{
-							num = double.Parse(distOrizz.Text);
+							distanza = double.Parse(distOrizz.Text);
 						}
-						CLMedit.MytRow row = new CLMedit.MytRow(myt.Punti, stazione.Text, punto.Text, codice.Text, double.Parse(hStrum.Text), double.Parse(hPrisma.Text), double.Parse(zenit.Text), double.Parse(azimut.Text), num);
+						MytRow row = new MytRow(myt.Punti, stazione.Text, punto.Text, codice.Text, double.Parse(hStrum.Text), double.Parse(hPrisma.Text), double.Parse(zenit.Text), double.Parse(azimut.Text), distanza);
 						// The row is built before asking, so parse errors show up before the
 						// question.
 						if (MessageBox.Show("Il punto immesso è una stazione, immettere il dato?\n(Non potrai più modificarlo!)", "Attenzione", MessageBoxButtons.YesNo) == DialogResult.No)
@@ -1353,22 +1352,22 @@ public class MytEditorDlg : Form
 				{
 					try
 					{
-						double num2 = double.Parse(distIncl.Text);
+						double distanza = double.Parse(distIncl.Text);
 						if (myt.Punti != 3)
 						{
-							num2 = double.Parse(distOrizz.Text);
+							distanza = double.Parse(distOrizz.Text);
 						}
-						CLMedit.MytRow row2 = new CLMedit.MytRow(myt.Punti, stazione.Text, punto.Text, codice.Text, double.Parse(hStrum.Text), double.Parse(hPrisma.Text), double.Parse(zenit.Text), double.Parse(azimut.Text), num2);
-						myt.Rows.CambiaRiga(row2, index);
+						MytRow row = new MytRow(myt.Punti, stazione.Text, punto.Text, codice.Text, double.Parse(hStrum.Text), double.Parse(hPrisma.Text), double.Parse(zenit.Text), double.Parse(azimut.Text), distanza);
+						myt.Rows.CambiaRiga(row, index);
 						modEffettuate = true;
 						modNonSalvate = false;
 						UpdateWindow();
 						dataGridView1.CurrentCell = dataGridView1.Rows[index].Cells[columnIndex];
 						miniLog.Text = "Riga " + (index + 1) + " modificata.";
 					}
-					catch (InvalidMytRowException ex2)
+					catch (InvalidMytRowException ex)
 					{
-						MessageBox.Show(ex2.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 					catch (FormatException)
 					{
@@ -1406,35 +1405,35 @@ public class MytEditorDlg : Form
 	/// </summary>
 	private void SalvaPolig()
 	{
-		int num = gridPoligonali.Rows.Count;
+		int rowCount = gridPoligonali.Rows.Count;
 		try
 		{
-			if (num == 0)
+			if (rowCount == 0)
 			{
 				throw new MeditException("Aggiungere le poligonali!");
 			}
-			List<List<string>> list = new List<List<string>>();
-			for (int i = 0; i < num; i++)
+			List<List<string>> poligonali = new List<List<string>>();
+			for (int i = 0; i < rowCount; i++)
 			{
-				// Only num - 1 lists are created, skipping the grid's trailing new-row placeholder
+				// Only rowCount - 1 lists are created, skipping the grid's trailing new-row placeholder
 				// (AllowUserToAddRows is left at its default). For example, 3 grid rows give 2
 				// lists.
-				if (list.Count < num - 1)
+				if (poligonali.Count < rowCount - 1)
 				{
-					list.Add(new List<string>());
+					poligonali.Add(new List<string>());
 				}
 				for (int j = 0; j < gridPoligonali.Rows[i].Cells.Count; j++)
 				{
 					if (gridPoligonali.Rows[i].Cells[j].Value != null)
 					{
 						string item = gridPoligonali.Rows[i].Cells[j].Value.ToString();
-						list[i].Add(item);
+						poligonali[i].Add(item);
 						miniLog.Text = "Poligonale modificata.";
 						modEffettuate = true;
 					}
 				}
 			}
-			myt.AggiornaPoligonali(list);
+			myt.AggiornaPoligonali(poligonali);
 			InsertDataInGridPolig();
 			// Rows[0] exists only if the model produced at least one traverse after the refresh.
 			gridPoligonali.CurrentCell = gridPoligonali.Rows[0].Cells[0];
@@ -1574,7 +1573,7 @@ public class MytEditorDlg : Form
 		// Rows.Count.
 		if (myt.Rows.Count == 0)
 		{
-			CLMedit.MytRow item = new CLMedit.MytRow();
+			MytRow item = new MytRow();
 			myt.Rows.Insert(0, item);
 		}
 		foreach (string intestazione in myt.Rows[0].Intestazione)
@@ -1602,40 +1601,40 @@ public class MytEditorDlg : Form
 		{
 			return;
 		}
-		int num = 0;
-		string stazione = "";
+		int rowIndex = 0;
+		string stazionePrecedente = "";
 		// Row background switches between two colors each time the station changes, so consecutive
 		// shots of one station share a color. Example: stations A,A,B,C,C give
 		// Aqua,Aqua,Beige,Aqua,Aqua.
-		Color beige = Color.Aqua;
-		Color beige2 = Color.Beige;
-		Color color = beige;
-		foreach (CLMedit.MytRow row in myt.Rows)
+		Color aqua = Color.Aqua;
+		Color beige = Color.Beige;
+		Color color = aqua;
+		foreach (MytRow row in myt.Rows)
 		{
 			dataGridView1.Rows.Add();
-			DataGridViewRow dataGridViewRow = dataGridView1.Rows[num];
+			DataGridViewRow dataGridViewRow = dataGridView1.Rows[rowIndex];
 			dataGridViewRow.Cells[0].Value = row.Stazione;
-			if (num == 0)
+			if (rowIndex == 0)
 			{
-				stazione = row.Stazione;
-				dataGridViewRow.DefaultCellStyle.BackColor = beige;
+				stazionePrecedente = row.Stazione;
+				dataGridViewRow.DefaultCellStyle.BackColor = aqua;
 			}
-			else if (stazione == row.Stazione)
+			else if (stazionePrecedente == row.Stazione)
 			{
 				dataGridViewRow.DefaultCellStyle.BackColor = color;
 			}
 			else
 			{
-				if (color == beige)
-				{
-					color = beige2;
-				}
-				else
+				if (color == aqua)
 				{
 					color = beige;
 				}
+				else
+				{
+					color = aqua;
+				}
 				dataGridViewRow.DefaultCellStyle.BackColor = color;
-				stazione = row.Stazione;
+				stazionePrecedente = row.Stazione;
 			}
 			dataGridViewRow.Cells[1].Value = row.Punto;
 			dataGridViewRow.Cells[2].Value = row.Codice;
@@ -1646,7 +1645,7 @@ public class MytEditorDlg : Form
 			dataGridViewRow.Cells[7].Value = row.DistInclinata;
 			dataGridViewRow.Cells[8].Value = row.DistOriz;
 			dataGridViewRow.Cells[9].Value = row.Dislivello;
-			num++;
+			rowIndex++;
 		}
 		dataGridView1.Columns[3].DefaultCellStyle.Format = "n3";
 		dataGridView1.Columns[4].DefaultCellStyle.Format = "n3";
@@ -1658,11 +1657,9 @@ public class MytEditorDlg : Form
 		dataGridView1.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 		dataGridView1.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 		dataGridView1.Columns[2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-		foreach (DataGridViewRow row2 in (IEnumerable)dataGridView1.Rows)
+		foreach (DataGridViewRow row in dataGridView1.Rows)
 		{
-			DataGridViewRowHeaderCell headerCell = row2.HeaderCell;
-			int num2 = row2.Index + 1;
-			headerCell.Value = num2.ToString();
+			row.HeaderCell.Value = (row.Index + 1).ToString();
 		}
 		formatoDati.Enabled = false;
 		miniLog.Text = "Inserimento dati main grid completato.";
@@ -1677,31 +1674,31 @@ public class MytEditorDlg : Form
 		loading = true;
 		gridPoligonali.Rows.Clear();
 		gridPoligonali.Columns.Clear();
-		int num = 0;
+		int columnCount = 0;
 		// The column count is the length of the longest traverse; shorter rows leave their
 		// trailing cells empty.
-		foreach (List<string> item2 in myt.Poligonale)
+		foreach (List<string> poligonale in myt.Poligonale)
 		{
-			if (item2.Count > num)
+			if (poligonale.Count > columnCount)
 			{
-				num = item2.Count;
+				columnCount = poligonale.Count;
 			}
 		}
-		for (int i = 0; i < num; i++)
+		for (int i = 0; i < columnCount; i++)
 		{
 			gridPoligonali.Columns.Add("", "");
 		}
-		int num2 = 0;
-		foreach (List<string> item3 in myt.Poligonale)
+		int rowIndex = 0;
+		foreach (List<string> poligonale in myt.Poligonale)
 		{
 			gridPoligonali.Rows.Add();
-			int num3 = 0;
-			foreach (string item4 in item3)
+			int columnIndex = 0;
+			foreach (string nomeStazione in poligonale)
 			{
-				gridPoligonali.Rows[num2].Cells[num3].Value = item4;
-				num3++;
+				gridPoligonali.Rows[rowIndex].Cells[columnIndex].Value = nomeStazione;
+				columnIndex++;
 			}
-			num2++;
+			rowIndex++;
 		}
 		foreach (DataGridViewColumn column in gridPoligonali.Columns)
 		{
@@ -1720,16 +1717,16 @@ public class MytEditorDlg : Form
 		gridPFiss.Columns.Add("", "X");
 		gridPFiss.Columns.Add("", "Y");
 		gridPFiss.Columns.Add("", "Z");
-		int num = 0;
+		int rowIndex = 0;
 		foreach (PuntiFissi pFissi in myt.PFissi)
 		{
 			gridPFiss.Rows.Add();
-			DataGridViewRow dataGridViewRow = gridPFiss.Rows[num];
+			DataGridViewRow dataGridViewRow = gridPFiss.Rows[rowIndex];
 			dataGridViewRow.Cells[0].Value = pFissi.Nome;
 			dataGridViewRow.Cells[1].Value = pFissi.X;
 			dataGridViewRow.Cells[2].Value = pFissi.Y;
 			dataGridViewRow.Cells[3].Value = pFissi.Z;
-			num++;
+			rowIndex++;
 		}
 		// With no fixed points, a default row is shown named after the first station at 0,0,0;
 		// SalvaPFissi will store it into the model on the next save.
@@ -1808,14 +1805,14 @@ public class MytEditorDlg : Form
 	private void NewFile()
 	{
 		dataGridView1.Rows.Clear();
-		myt = new CLMedit.Myt();
+		myt = new Myt();
 		myt.Punti = formatoDati.SelectedIndex + 1;
 		formatoDati.Enabled = false;
 		modEffettuate = false;
 		UpdateFields();
 		if (dataGridView1.ColumnCount == 0)
 		{
-			CLMedit.MytRow mytRow = new CLMedit.MytRow();
+			MytRow mytRow = new MytRow();
 			foreach (string intestazione in mytRow.Intestazione)
 			{
 				string name = intestazione.Substring(0, 1).ToLower() + intestazione.Substring(1);
