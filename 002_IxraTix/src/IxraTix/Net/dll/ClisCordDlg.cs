@@ -772,7 +772,7 @@ namespace IxraTix.Net.dll {
                     // Links the section's rows to the profile row of the same number. A section
                     // whose number has no matching profile row throws here, and loadINIFile
                     // reports it as an invalid file.
-                    parametri.datiProfilo[Convert.ToInt32(index) - 1].sezione = sez;
+                    parametri.datiProfilo[index - 1].sezione = sez;
                     parametri.sezioni.Add(section, sez);
                     // Starts a new list for each section, so no two sections and no two profile
                     // rows share the same row list.
@@ -910,7 +910,7 @@ namespace IxraTix.Net.dll {
         public void numericOnly(KeyPressEventArgs e) {
             // Only digits, backspace, dot and comma can be typed, so negative numbers cannot be
             // entered in these boxes. Pasted text is not filtered.
-            e.Handled = !(char.IsDigit(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == (char)'.' || e.KeyChar == (char)',');
+            e.Handled = !(char.IsDigit(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.' || e.KeyChar == ',');
         }
 
         private void edtX_KeyPress(object sender, KeyPressEventArgs e) {

@@ -150,7 +150,7 @@ namespace IxraTix.Net.dll
 
 		private void PasteAction(object sender, EventArgs e) {
 			if (Clipboard.ContainsText()) {
-				rchLog.Text += Clipboard.GetText(TextDataFormat.Text).ToString();
+				rchLog.Text += Clipboard.GetText(TextDataFormat.Text);
 			}
 		}
 
@@ -188,7 +188,7 @@ namespace IxraTix.Net.dll
 			}
 			EnableFormControls(false);
 			var pt_name = @"";
-			var PtCodeFix = separatore.Equals(@"Virgola", StringComparison.InvariantCultureIgnoreCase) ? @"," : @" ";
+			var separatoreCampi = separatore.Equals(@"Virgola", StringComparison.InvariantCultureIgnoreCase) ? @"," : @" ";
 			string pt_cod = string.Empty;
 			string pt_desc = string.Empty;
 			EExportFormat formato = (EExportFormat)cmbFormato.SelectedIndex;
@@ -214,11 +214,11 @@ namespace IxraTix.Net.dll
 					} else {
 						// With the space separator the name is quoted so a name containing spaces
 						// stays one field; with the comma separator it is written bare.
-						if (PtCodeFix == " ") {
+						if (separatoreCampi == " ") {
 							pt_name = @"""" + pt_name + @"""";
 						}
 						//n,x,y,z
-						sb.AppendFormat(@"{1}{0}{2}{0}{3}{0}{4}", PtCodeFix, pt_name, _valori[1], _valori[0], _valori[2]);
+						sb.AppendFormat(@"{1}{0}{2}{0}{3}{0}{4}", separatoreCampi, pt_name, _valori[1], _valori[0], _valori[2]);
 						//n,x,y,z,cod,desc
 						switch (formato)
 						{
@@ -279,7 +279,7 @@ namespace IxraTix.Net.dll
 							if (pt_desc != string.Empty) {
 								pt_cod = pt_cod == string.Empty ? pt_desc : pt_cod + "-" + pt_desc;
 							}
-							sb.AppendFormat(@"{0}""{1}""", PtCodeFix, pt_cod);
+							sb.AppendFormat(@"{0}""{1}""", separatoreCampi, pt_cod);
 						}
 						sfile.WriteLine(sb.ToString());
 						sb.Clear();
@@ -298,7 +298,7 @@ namespace IxraTix.Net.dll
 		private bool CreaFileLatLong(string fName, string separatore) {
 			bool ok = false;
 			var pt_name = @"";
-			var PtCodeFix = separatore.Equals(@"Virgola", StringComparison.InvariantCultureIgnoreCase) ? @"," : @" ";
+			var separatoreCampi = separatore.Equals(@"Virgola", StringComparison.InvariantCultureIgnoreCase) ? @"," : @" ";
 			if (!ckbLatLong.Checked || string.IsNullOrWhiteSpace(fName) || string.IsNullOrWhiteSpace(separatore)) {
 				return false;
 			}
@@ -322,10 +322,10 @@ namespace IxraTix.Net.dll
 						} else {
 							pt_name = pt.name;
 						}
-						if (PtCodeFix == " ") {
+						if (separatoreCampi == " ") {
 							pt_name = @"""" + pt_name + @"""";
 						}
-						sfile.WriteLine($"{pt_name}{PtCodeFix}{pt.latitude}{PtCodeFix}{pt.longitude}{PtCodeFix}{pt.ellipsoidHeight}");
+						sfile.WriteLine($"{pt_name}{separatoreCampi}{pt.latitude}{separatoreCampi}{pt.longitude}{separatoreCampi}{pt.ellipsoidHeight}");
 					}
 					sfile.Close();
 					ok = true;
@@ -628,7 +628,7 @@ namespace IxraTix.Net.dll
 				m_Semplifica = "0";
 			}
 			m_regMan.set(RegManager.RegEntries.HKCU_Software, @"LandXML",
-				    @"Esportaxyz", @"NomeBreve", m_Semplifica.ToString(), RegistryValueKind.String);
+				    @"Esportaxyz", @"NomeBreve", m_Semplifica, RegistryValueKind.String);
 
 			m_xyzName = Path.GetFileNameWithoutExtension(m_xmlName);
 			m_xyzPath = Path.GetFileName(m_xmlName);

@@ -100,7 +100,7 @@ namespace IxraTix.Net.dll
             cmbProtocollo.Items.Add("U");
             cmbProtocollo.SelectedIndex = 0;
 
-            txtData.Text = (System.DateTime.Now).ToString("dd-MM-yyyy");
+            txtData.Text = DateTime.Now.ToString("dd-MM-yyyy");
             // combo versione Pregeo
             cmbVersione.Items.Add("10.0");
             cmbVersione.SelectedIndex = 0;
